@@ -1,0 +1,7 @@
+using System;
+
+namespace MixedPaymentPro.Const
+{
+    public delegate void OnRefreshRosta(Guid RostaCode);
+
+}

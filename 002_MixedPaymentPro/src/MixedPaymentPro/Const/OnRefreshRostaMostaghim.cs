@@ -1,0 +1,6 @@
+using System;
+
+namespace MixedPaymentPro.Const
+{
+    public delegate void OnRefreshRostaMostaghim(Guid RostaMostaghimCode);
+}

@@ -1,0 +1,4 @@
+namespace MixedPaymentPro.Const
+{
+   public delegate void OnReturnRosta(string RostaCodes);
+}

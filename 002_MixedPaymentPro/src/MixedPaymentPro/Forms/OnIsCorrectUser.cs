@@ -1,0 +1,6 @@
+using System;
+
+namespace MixedPaymentPro.Forms
+{
+   public delegate void OnIsCorrectUser(Guid StaffCode);
+}

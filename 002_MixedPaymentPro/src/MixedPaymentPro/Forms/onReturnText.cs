@@ -1,0 +1,4 @@
+namespace MixedPaymentPro.Forms
+{
+   public delegate void onReturnText(string Info);
+}

@@ -1,0 +1,7 @@
+using System;
+using System.Collections.Generic;
+
+namespace MixedPaymentPro.List
+{
+  public delegate void OnSelectUser(Guid UserCode);
+}
