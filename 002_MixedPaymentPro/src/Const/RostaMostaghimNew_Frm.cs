@@ -275,20 +275,20 @@ namespace MixedPaymentPro.Const
         private void RostaName_Txt_Enter(object sender, EventArgs e)
         {
             ColorConverter C = new ColorConverter();
-            Color clr = (Color)C.ConvertFromString(MixedPaymentPro.Utility.Const.SelectedBackColor);
+            Color clr = (Color)C.ConvertFromString(Utility.Const.SelectedBackColor);
             (sender as Control).BackColor = clr;
 
-            clr = (Color)C.ConvertFromString(MixedPaymentPro.Utility.Const.SelectedForeColor);
+            clr = (Color)C.ConvertFromString(Utility.Const.SelectedForeColor);
             (sender as Control).ForeColor = clr;
         }
 
         private void RostaName_Txt_Leave(object sender, EventArgs e)
         {
             ColorConverter C = new ColorConverter();
-            Color clr = (Color)C.ConvertFromString(MixedPaymentPro.Utility.Const.DefaultBackColor);
+            Color clr = (Color)C.ConvertFromString(Utility.Const.DefaultBackColor);
             (sender as Control).BackColor = clr;
 
-            clr = (Color)C.ConvertFromString(MixedPaymentPro.Utility.Const.DefaultForeColor);
+            clr = (Color)C.ConvertFromString(Utility.Const.DefaultForeColor);
             (sender as Control).ForeColor = clr;
         }
 

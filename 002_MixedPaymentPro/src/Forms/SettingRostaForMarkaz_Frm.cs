@@ -630,18 +630,18 @@ namespace MixedPaymentPro.Forms
         private void City_cmb_Enter(object sender, EventArgs e)
         {
             ColorConverter colorConverter1 = new ColorConverter();
-            Color color = (Color)colorConverter1.ConvertFromString(Const.SelectedBackColor);
+            Color color = (Color)colorConverter1.ConvertFromString(Utility.Const.SelectedBackColor);
             (sender as Control).BackColor = color;
-            color = (Color)colorConverter1.ConvertFromString(Const.SelectedForeColor);
+            color = (Color)colorConverter1.ConvertFromString(Utility.Const.SelectedForeColor);
             (sender as Control).ForeColor = color;
         }
 
         private void City_cmb_Leave(object sender, EventArgs e)
         {
             ColorConverter colorConverter1 = new ColorConverter();
-            Color color = (Color)colorConverter1.ConvertFromString(Const.DefaultBackColor);
+            Color color = (Color)colorConverter1.ConvertFromString(Utility.Const.DefaultBackColor);
             (sender as Control).BackColor = color;
-            color = (Color)colorConverter1.ConvertFromString(Const.DefaultForeColor);
+            color = (Color)colorConverter1.ConvertFromString(Utility.Const.DefaultForeColor);
             (sender as Control).ForeColor = color;
         }
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataTools;
 using MixedPaymentPro.Forms;
-using Utility.Util;
+using static Utility.Util;
 
 namespace MixedPaymentPro.List
 {

@@ -380,22 +380,22 @@ namespace MixedPaymentPro.List
         private void Year_txt_Enter(object sender, EventArgs e)
         {
             System.Drawing.ColorConverter ColorConvert = new System.Drawing.ColorConverter();
-            object TempColor = ColorConvert.ConvertFromString(Const.SelectedBackColor);
+            object TempColor = ColorConvert.ConvertFromString(Utility.Const.SelectedBackColor);
             Color conColor;
             conColor = (Color)TempColor;
             (sender as Control).BackColor = conColor;
-            TempColor = ColorConvert.ConvertFromString(Const.SelectedForeColor);
+            TempColor = ColorConvert.ConvertFromString(Utility.Const.SelectedForeColor);
             conColor = (Color)TempColor;
             (sender as Control).ForeColor = conColor;
         }
         private void Year_txt_Leave(object sender, EventArgs e)
         {
             System.Drawing.ColorConverter ColorConvert = new System.Drawing.ColorConverter();
-            object TempColor = ColorConvert.ConvertFromString(Const.DefaultBackColor);
+            object TempColor = ColorConvert.ConvertFromString(Utility.Const.DefaultBackColor);
             Color conColor;
             conColor = (Color)TempColor;
             (sender as Control).BackColor = conColor;
-            TempColor = ColorConvert.ConvertFromString(Const.DefaultForeColor);
+            TempColor = ColorConvert.ConvertFromString(Utility.Const.DefaultForeColor);
             conColor = (Color)TempColor;
             (sender as Control).ForeColor = conColor;
         }

@@ -50,17 +50,17 @@ namespace MixedPaymentPro
                                 CmdPersonPosheshDetailHistory.Transaction = trans;
                                 CmdPersonPosheshDetailHistory.ExecuteNonQuery();
 
-                                SqlCommand CmdPersonPoshesh = DataAccess.CreatCammantText(string.Format("delete From PersonGHPoshesh_tbl From PersonGHPoshesh_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
-                                CmdPersonPoshesh.Transaction = trans;
-                                CmdPersonPoshesh.ExecuteNonQuery();
+                                SqlCommand CmdPersonPosheshDel = DataAccess.CreatCammantText(string.Format("delete From PersonGHPoshesh_tbl From PersonGHPoshesh_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
+                                CmdPersonPosheshDel.Transaction = trans;
+                                CmdPersonPosheshDel.ExecuteNonQuery();
 
                                 SqlCommand CmdPersonBitotehDetail_History = DataAccess.CreatCammantText(string.Format("delete From PersonGHBitotehHistory_tbl From PersonGHBitotehHistory_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
                                 CmdPersonBitotehDetail_History.Transaction = trans;
                                 CmdPersonBitotehDetail_History.ExecuteNonQuery();
 
-                                SqlCommand CmdPersonBitoteh = DataAccess.CreatCammantText(string.Format("delete From PersonGHBitoteh_tbl From PersonGHBitoteh_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
-                                CmdPersonBitoteh.Transaction = trans;
-                                CmdPersonBitoteh.ExecuteNonQuery();
+                                SqlCommand CmdPersonBitotehDel = DataAccess.CreatCammantText(string.Format("delete From PersonGHBitoteh_tbl From PersonGHBitoteh_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
+                                CmdPersonBitotehDel.Transaction = trans;
+                                CmdPersonBitotehDel.ExecuteNonQuery();
 
                                 SqlCommand CmdPersonHistory = DataAccess.CreatCammantText(string.Format("delete From PersonGHHistory_tbl From PersonGHHistory_tbl PGHP inner join PersonGH_tbl PGH ON (PGHP.PersonGH_Code=PGH.PersonGH_Code) inner join Markaz_tbl M ON (PGH.Markaz_Code=M.Markaz_Code and Year_Year={0} and Month_Month={1} and Person_Code='{2}' and PGH.Version_No={3}) inner join Bakhsh_tbl B ON (M.Bakhsh_Code=B.Bakhsh_Code and B.City_Code='{4}') ", YearDest, MonthCodeDest, PersonCodeSrc.ToString(), VersionNODest, CityCode.ToString()));
                                 CmdPersonHistory.Transaction = trans;

@@ -5,7 +5,7 @@ using MixedPaymentPro.List;
 using Utility;
 using System.Data.SqlClient;
 using System.Data;
-using DataTools.DataConnection;
+using static DataTools.DataConnection;
 using System.Drawing;
 
 namespace MixedPaymentPro.Forms

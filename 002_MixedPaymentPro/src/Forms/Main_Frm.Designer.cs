@@ -1,0 +1,181 @@
+namespace MixedPaymentPro.Forms
+{
+    partial class Main_Frm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.Define_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.CityNew_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.SettingRosta_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const1_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const2_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const3_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const4_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const5_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Const11_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.KJDandan_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Users_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.UserNew_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Exit_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Define_MI,
+            this.Users_MI,
+            this.Exit_MI});
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // Define_MI
+            // 
+            this.Define_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CityNew_MI,
+            this.SettingRosta_MI,
+            this.Const_MI,
+            this.KJDandan_MI});
+            this.Define_MI.Name = "Define_MI";
+            this.Define_MI.Text = "تعاریف";
+            // 
+            // CityNew_MI
+            // 
+            this.CityNew_MI.Name = "CityNew_MI";
+            this.CityNew_MI.Text = "تعریف شهرستان";
+            this.CityNew_MI.Click += new System.EventHandler(this.CityNew_MI_Click);
+            // 
+            // SettingRosta_MI
+            // 
+            this.SettingRosta_MI.Name = "SettingRosta_MI";
+            this.SettingRosta_MI.Text = "ارتباط روستاها با خانه های بهداشت";
+            this.SettingRosta_MI.Click += new System.EventHandler(this.SettingRosta_MI_Click);
+            // 
+            // Const_MI
+            // 
+            this.Const_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Const1_MI,
+            this.Const2_MI,
+            this.Const3_MI,
+            this.Const4_MI,
+            this.Const5_MI,
+            this.Const11_MI});
+            this.Const_MI.Name = "Const_MI";
+            this.Const_MI.Text = "جدول ضرایب";
+            // 
+            // Const1_MI
+            // 
+            this.Const1_MI.Name = "Const1_MI";
+            this.Const1_MI.Tag = "1";
+            this.Const1_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // Const2_MI
+            // 
+            this.Const2_MI.Name = "Const2_MI";
+            this.Const2_MI.Tag = "2";
+            this.Const2_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // Const3_MI
+            // 
+            this.Const3_MI.Name = "Const3_MI";
+            this.Const3_MI.Tag = "3";
+            this.Const3_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // Const4_MI
+            // 
+            this.Const4_MI.Name = "Const4_MI";
+            this.Const4_MI.Tag = "4";
+            this.Const4_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // Const5_MI
+            // 
+            this.Const5_MI.Name = "Const5_MI";
+            this.Const5_MI.Tag = "5";
+            this.Const5_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // Const11_MI
+            // 
+            this.Const11_MI.Name = "Const11_MI";
+            this.Const11_MI.Tag = "11";
+            this.Const11_MI.Click += new System.EventHandler(this.ConstPersonType_MI_Click);
+            // 
+            // KJDandan_MI
+            // 
+            this.KJDandan_MI.Name = "KJDandan_MI";
+            this.KJDandan_MI.Text = "زمان خدمات دندانپزشکی";
+            this.KJDandan_MI.Click += new System.EventHandler(this.KJDandan_MI_Click);
+            // 
+            // Users_MI
+            // 
+            this.Users_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.UserNew_MI});
+            this.Users_MI.Name = "Users_MI";
+            this.Users_MI.Text = "کاربران";
+            // 
+            // UserNew_MI
+            // 
+            this.UserNew_MI.Name = "UserNew_MI";
+            this.UserNew_MI.Text = "تعریف کاربر";
+            this.UserNew_MI.Click += new System.EventHandler(this.UserNew_MI_Click);
+            // 
+            // Exit_MI
+            // 
+            this.Exit_MI.Name = "Exit_MI";
+            this.Exit_MI.Text = "خروج";
+            this.Exit_MI.Click += new System.EventHandler(this.Exit_MI_Click);
+            // 
+            // Main_Frm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.Controls.Add(this.menuStrip1);
+            this.Font = new System.Drawing.Font("Tahoma", 9.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Main_Frm";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.Text = "سامانه پرداخت مختلط";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.Main_Frm_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem Define_MI;
+        private System.Windows.Forms.ToolStripMenuItem CityNew_MI;
+        private System.Windows.Forms.ToolStripMenuItem SettingRosta_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const1_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const2_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const3_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const4_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const5_MI;
+        private System.Windows.Forms.ToolStripMenuItem Const11_MI;
+        private System.Windows.Forms.ToolStripMenuItem KJDandan_MI;
+        private System.Windows.Forms.ToolStripMenuItem Users_MI;
+        private System.Windows.Forms.ToolStripMenuItem UserNew_MI;
+        private System.Windows.Forms.ToolStripMenuItem Exit_MI;
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Windows.Forms;
+
+namespace MixedPaymentPro.Forms
+{
+    /// <summary>
+    /// The main window: an MDI container whose menu opens the forms that no other form opens.
+    /// </summary>
+    public partial class Main_Frm : Form
+    {
+        public Main_Frm()
+        {
+            InitializeComponent();
+        }
+
+        private void ShowChild(Form frm)
+        {
+            frm.MdiParent = this;
+            frm.Show();
+        }
+
+        private void Main_Frm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                foreach (ToolStripItem item in Const_MI.DropDownItems)
+                    item.Text = General.GetPersonTypeName(Convert.ToInt16(item.Tag));
+            }
+            catch (Exception ex)
+            {
+                Msg_OK msg = new Msg_OK(ex.Message, 3);
+                msg.ShowDialog();
+            }
+        }
+
+        private void CityNew_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new Const.CityNew_Frm());
+        }
+
+        private void SettingRosta_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new SettingRostaForMarkaz_Frm());
+        }
+
+        private void ConstPersonType_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new Const.Const_Frm(Convert.ToInt16((sender as ToolStripItem).Tag)));
+        }
+
+        private void KJDandan_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new List.KJDandanList_Frm());
+        }
+
+        private void UserNew_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new Const.UserNew_Frm());
+        }
+
+        private void Exit_MI_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

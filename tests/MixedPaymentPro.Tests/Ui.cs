@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MixedPaymentPro.Tests
+{
+    /// <summary>
+    /// Runs test bodies on one UI thread and answers the program's modal dialogs (Msg_OK, Msg_YesNo, ...) so that none hangs a run.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action a in Queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>What the answered dialogs said, in order: "FormName: message".</summary>
+        public static List<string> Dialogs = new List<string>();
+
+        /// <summary>The answer given to the next Yes/No questions.</summary>
+        public static DialogResult Answer = DialogResult.Yes;
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                Queue.Add(() =>
+                {
+                    Dialogs.Clear();
+                    Answer = DialogResult.Yes;
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => AnswerDialogs();
+                    timer.Start();
+                    try { body(); }
+                    catch (Exception ex) { error = ex; }
+                    finally
+                    {
+                        timer.Dispose();
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                Control text = f.Controls.Find("Msg_lbl", true).FirstOrDefault();
+                Dialogs.Add(f.Name + ": " + (text == null ? f.Text : text.Text).Trim());
+                f.DialogResult = f.Name == "Msg_YesNo" ? Answer : DialogResult.OK;
+            }
+        }
+
+        /// <summary>Lets pending window messages and timers run.</summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+    }
+}
