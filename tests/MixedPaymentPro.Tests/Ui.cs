@@ -67,6 +67,21 @@ namespace MixedPaymentPro.Tests
             }
         }
 
+        /// <summary>Calls a private method of a form (an event handler) as its control would.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            System.Reflection.MethodInfo m = target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            object[] all = args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { target, EventArgs.Empty } : args;
+            try { return m.Invoke(target, all); }
+            catch (System.Reflection.TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+        }
+
+        /// <summary>A control of a form by its name.</summary>
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
         /// <summary>Lets pending window messages and timers run.</summary>
         public static void Pump()
         {
