@@ -19,7 +19,9 @@ namespace MixedPaymentPro.Forms
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.Define_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Univercity_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.CityNew_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.CityEdit_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.SettingRosta_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Const_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Const1_MI = new System.Windows.Forms.ToolStripMenuItem();
@@ -31,6 +33,8 @@ namespace MixedPaymentPro.Forms
             this.KJDandan_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Users_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.UserNew_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.UserEdit_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Log_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Exit_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -46,18 +50,32 @@ namespace MixedPaymentPro.Forms
             // Define_MI
             // 
             this.Define_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Univercity_MI,
             this.CityNew_MI,
+            this.CityEdit_MI,
             this.SettingRosta_MI,
             this.Const_MI,
             this.KJDandan_MI});
             this.Define_MI.Name = "Define_MI";
             this.Define_MI.Text = "تعاریف";
             // 
+            // Univercity_MI
+            // 
+            this.Univercity_MI.Name = "Univercity_MI";
+            this.Univercity_MI.Text = "دانشگاه و شبکه بهداشت";
+            this.Univercity_MI.Click += new System.EventHandler(this.Univercity_MI_Click);
+            // 
             // CityNew_MI
             // 
             this.CityNew_MI.Name = "CityNew_MI";
             this.CityNew_MI.Text = "تعریف شهرستان";
             this.CityNew_MI.Click += new System.EventHandler(this.CityNew_MI_Click);
+            // 
+            // CityEdit_MI
+            // 
+            this.CityEdit_MI.Name = "CityEdit_MI";
+            this.CityEdit_MI.Text = "ویرایش شهرستان";
+            this.CityEdit_MI.Click += new System.EventHandler(this.CityEdit_MI_Click);
             // 
             // SettingRosta_MI
             // 
@@ -122,7 +140,9 @@ namespace MixedPaymentPro.Forms
             // Users_MI
             // 
             this.Users_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.UserNew_MI});
+            this.UserNew_MI,
+            this.UserEdit_MI,
+            this.Log_MI});
             this.Users_MI.Name = "Users_MI";
             this.Users_MI.Text = "کاربران";
             // 
@@ -131,6 +151,18 @@ namespace MixedPaymentPro.Forms
             this.UserNew_MI.Name = "UserNew_MI";
             this.UserNew_MI.Text = "تعریف کاربر";
             this.UserNew_MI.Click += new System.EventHandler(this.UserNew_MI_Click);
+            // 
+            // UserEdit_MI
+            // 
+            this.UserEdit_MI.Name = "UserEdit_MI";
+            this.UserEdit_MI.Text = "ویرایش کاربر";
+            this.UserEdit_MI.Click += new System.EventHandler(this.UserEdit_MI_Click);
+            // 
+            // Log_MI
+            // 
+            this.Log_MI.Name = "Log_MI";
+            this.Log_MI.Text = "رویدادها";
+            this.Log_MI.Click += new System.EventHandler(this.Log_MI_Click);
             // 
             // Exit_MI
             // 
@@ -164,7 +196,9 @@ namespace MixedPaymentPro.Forms
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem Define_MI;
+        private System.Windows.Forms.ToolStripMenuItem Univercity_MI;
         private System.Windows.Forms.ToolStripMenuItem CityNew_MI;
+        private System.Windows.Forms.ToolStripMenuItem CityEdit_MI;
         private System.Windows.Forms.ToolStripMenuItem SettingRosta_MI;
         private System.Windows.Forms.ToolStripMenuItem Const_MI;
         private System.Windows.Forms.ToolStripMenuItem Const1_MI;
@@ -176,6 +210,8 @@ namespace MixedPaymentPro.Forms
         private System.Windows.Forms.ToolStripMenuItem KJDandan_MI;
         private System.Windows.Forms.ToolStripMenuItem Users_MI;
         private System.Windows.Forms.ToolStripMenuItem UserNew_MI;
+        private System.Windows.Forms.ToolStripMenuItem UserEdit_MI;
+        private System.Windows.Forms.ToolStripMenuItem Log_MI;
         private System.Windows.Forms.ToolStripMenuItem Exit_MI;
     }
 }

@@ -58,6 +58,40 @@ namespace MixedPaymentPro.Forms
             ShowChild(new Const.UserNew_Frm());
         }
 
+        private void Univercity_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new Const.Univercity_Frm(General.GetUnivercityCode()));
+        }
+
+        private void CityEdit_MI_Click(object sender, EventArgs e)
+        {
+            List.CityListUni_Frm frm = new List.CityListUni_Frm();
+            frm.OnSelectCityUni += new List.OnSelectCityUni(CL_SelectCity);
+            ShowChild(frm);
+        }
+
+        private void CL_SelectCity(Guid CityCode)
+        {
+            ShowChild(new Const.CityNew_Frm(CityCode));
+        }
+
+        private void UserEdit_MI_Click(object sender, EventArgs e)
+        {
+            List.UserList_Frm frm = new List.UserList_Frm();
+            frm.SelectUser += new List.OnSelectUser(UL_SelectUser);
+            ShowChild(frm);
+        }
+
+        private void UL_SelectUser(Guid UserCode)
+        {
+            ShowChild(new Const.UserNew_Frm(UserCode));
+        }
+
+        private void Log_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new Log_Frm());
+        }
+
         private void Exit_MI_Click(object sender, EventArgs e)
         {
             Close();
