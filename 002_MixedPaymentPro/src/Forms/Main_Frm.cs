@@ -53,6 +53,11 @@ namespace MixedPaymentPro.Forms
             ShowChild(new List.KJDandanList_Frm());
         }
 
+        private void CalcHoghogh_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new CalcHesabPerson_Frm());
+        }
+
         private void UserNew_MI_Click(object sender, EventArgs e)
         {
             ShowChild(new Const.UserNew_Frm());

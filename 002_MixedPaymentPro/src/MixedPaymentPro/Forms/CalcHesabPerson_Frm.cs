@@ -191,7 +191,7 @@ namespace MixedPaymentPro.Forms
                             if (Dr_chk.Checked)
                                 General.CalcHoghoghJaneshin(Year, Month, CityCode, "1,10", Version, Transaction);
                             if (Par_chk.Checked)
-                                General.CalcHoghoghJaneshin(Year, Month, CityCode, "2,3", Version, Transaction);
+                                General.CalcHoghoghJaneshin(Year, Month, CityCode, "2,3,11", Version, Transaction);
                             if (ParaClinic_chk.Checked)
                                 General.CalcHoghoghJaneshin(Year, Month, CityCode, "7,8", Version, Transaction);
                             if (Dandan_chk.Checked)
