@@ -34,8 +34,9 @@ namespace MixedPaymentPro.Tests
         [Fact]
         public void CalcHesabPerson_Frm_CalculatesTheDoctorsOfACity()
         {
-            Exec(null, "Delete From PersonGHVer_tbl where PersonGH_Code in (select PersonGH_Code from PersonGH_tbl where Year_Year=1397 and Month_Month=1 and PersonType_Code in (1,10))");
-            Exec(null, "Delete From PersonHo_tbl where Year_Year=1397 and Month_Month=1 and Person_Code in (select Person_Code from Person_tbl where PersonType_Code in (1,10))");
+            string Doctors = " from PersonGH_tbl PGH inner join Markaz_tbl M on (M.Markaz_Code=PGH.Markaz_Code) inner join Bakhsh_tbl B on (B.Bakhsh_Code=M.Bakhsh_Code) where Year_Year=1397 and Month_Month=1 and B.City_Code='" + City1 + "' and PersonType_Code in (1,10)";
+            Exec(null, "Delete From PersonGHVer_tbl where PersonGH_Code in (select PersonGH_Code" + Doctors + ")");
+            Exec(null, "Delete From PersonHo_tbl where Year_Year=1397 and Month_Month=1 and Person_Code in (select Person_Code" + Doctors + ")");
             Ui.Run(() =>
             {
                 CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
@@ -51,7 +52,7 @@ namespace MixedPaymentPro.Tests
                 Assert.Equal(new[] { "Msg_OK: با موفقیت محاسبه شد : 2" }, Ui.Dialogs);
             });
             // the doctors' three records in city 1 (persons 1 and 2), each person's total from his centres
-            Assert.Equal(3, General.GetTableRow("select PGHV.PersonGH_Code from PersonGHVer_tbl PGHV inner join PersonGH_tbl PGH on (PGH.PersonGH_Code=PGHV.PersonGH_Code) where Year_Year=1397 and Month_Month=1 and PersonType_Code in (1,10) and PersonGHVer_KolHoghogh>0").Rows.Count);
+            Assert.Equal(3, General.GetTableRow("select PGH.PersonGH_Code" + Doctors + " and PGH.PersonGH_Code in (select PersonGH_Code from PersonGHVer_tbl where PersonGHVer_KolHoghogh>0)").Rows.Count);
             DataTable Ho = General.GetTableRow("select PH.Person_Code,PersonHo_KolHoghoghCalced,(select sum(PersonGHVersion_KolHoghoghCalced) from PersonGHVersion_tbl V where V.Person_Code=PH.Person_Code and V.Year_Year=1397 and V.Month_Month=1) as Centres from PersonHo_tbl PH inner join Person_tbl P on (P.Person_Code=PH.Person_Code) where Year_Year=1397 and Month_Month=1 and City_Code='" + City1 + "' and PersonType_Code in (1,10)");
             Assert.Equal(2, Ho.Rows.Count);
             foreach (DataRow R in Ho.Rows)
