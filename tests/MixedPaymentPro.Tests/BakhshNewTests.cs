@@ -6,7 +6,7 @@ using Xunit;
 namespace MixedPaymentPro.Tests
 {
     [Collection(SqlServerFixture.Collection)]
-    public class BakhshNewTests
+    public class BakhshNewTests : IClassFixture<SqlServerFixture>
     {
         static readonly Guid City1 = Guid.Parse("C1000000-0000-0000-0000-000000000001");
 

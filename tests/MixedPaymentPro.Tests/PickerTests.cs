@@ -13,7 +13,7 @@ namespace MixedPaymentPro.Tests
 {
     /// <summary>The jobs that go through the picker and editor forms, run on the forms' own handlers against the sample data.</summary>
     [Collection(SqlServerFixture.Collection)]
-    public class PickerTests
+    public class PickerTests : IClassFixture<SqlServerFixture>
     {
         static readonly Guid City1 = new Guid("C1000000-0000-0000-0000-000000000001"), City2 = new Guid("C1000000-0000-0000-0000-000000000002"),
             Bakhsh1 = new Guid("B1000000-0000-0000-0000-000000000001"), Bakhsh2 = new Guid("B1000000-0000-0000-0000-000000000002"),

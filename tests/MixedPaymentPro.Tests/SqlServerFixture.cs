@@ -99,7 +99,8 @@ namespace MixedPaymentPro.Tests
         }
     }
 
-    /// <summary>Test classes of this collection share one stand-in and run alone (DataConnection's fields are static).</summary>
+    /// <summary>Test classes of this collection run alone (DataConnection's fields are static); each class that takes
+    /// the fixture (IClassFixture) gets its own stand-in with a fresh copy of the database.</summary>
     [CollectionDefinition(SqlServerFixture.Collection, DisableParallelization = true)]
-    public class SqlServerCollection : ICollectionFixture<SqlServerFixture> { }
+    public class SqlServerCollection { }
 }

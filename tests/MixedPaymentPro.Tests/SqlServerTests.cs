@@ -10,7 +10,7 @@ namespace MixedPaymentPro.Tests
     /// <summary>The T-SQL rewrite rules of the SQL Server stand-in, one test each, through DataTools.DataAccess as the
     /// program calls it, against the sample data of 002_MixedPaymentPro/src/Database/MixedPayment.sql.</summary>
     [Collection(SqlServerFixture.Collection)]
-    public class SqlServerTests
+    public class SqlServerTests : IClassFixture<SqlServerFixture>
     {
         const string City1 = "c1000000-0000-0000-0000-000000000001", City2 = "c1000000-0000-0000-0000-000000000002";
 
