@@ -31,6 +31,9 @@ namespace MixedPaymentPro.Tests
         /// <summary>The answer given to the next Yes/No questions.</summary>
         public static DialogResult Answer = DialogResult.Yes;
 
+        /// <summary>The path typed into the next file dialogs (Mono's own Open/Save form) before its Open/Save button is pressed.</summary>
+        public static string FileName;
+
         public static void Run(Action body)
         {
             Exception error = null;
@@ -40,6 +43,7 @@ namespace MixedPaymentPro.Tests
                 {
                     Dialogs.Clear();
                     Answer = DialogResult.Yes;
+                    FileName = null;
                     System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += (s, e) => AnswerDialogs();
                     timer.Start();
@@ -63,8 +67,25 @@ namespace MixedPaymentPro.Tests
             {
                 Control text = f.Controls.Find("Msg_lbl", true).FirstOrDefault();
                 Dialogs.Add(f.Name + ": " + (text == null ? f.Text : text.Text).Trim());
+                if (FileName != null && Field(f, "owner") is FileDialog dialog)
+                {
+                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = FileName;
+                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    continue;
+                }
                 f.DialogResult = f.Name == "Msg_YesNo" ? Answer : DialogResult.OK;
             }
+        }
+
+        /// <summary>A private field of the object or of one of its base classes (null when there is none).</summary>
+        static object Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                System.Reflection.FieldInfo field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (field != null) return field.GetValue(target);
+            }
+            return null;
         }
 
         /// <summary>Calls a private method of a form (an event handler) as its control would.</summary>

@@ -347,7 +347,8 @@ namespace MixedPaymentPro.Const
                     Close();
                     break;
                 case Keys.F2:
-                    Save_TS_Click(sender, e);
+                    if (Save_TS.Enabled)
+                        Save_TS_Click(sender, e);
                     break;
             }
             if (e.Control && e.Shift && e.KeyCode == Keys.Q)
@@ -362,6 +363,9 @@ namespace MixedPaymentPro.Const
                 Grid22.ReadOnly = !Grid22.ReadOnly;
                 Grid23.ReadOnly = !Grid23.ReadOnly;
                 Save_TS.Enabled = !Save_TS.Enabled;
+                // Mono keeps the ReadOnly the designer sets on each column, which .NET ignores on a read-only grid
+                foreach (DataGridView grid in new[] { Grid16, Grid17, Grid18, Grid181, Grid19, Grid20, Grid21, Grid22, Grid23 })
+                    foreach (DataGridViewColumn column in grid.Columns) column.ReadOnly = grid.ReadOnly;
             }
         }
 
@@ -378,28 +382,12 @@ namespace MixedPaymentPro.Const
 
         private void Excel_TS_Click(object sender, EventArgs e)
         {
-            if (tabPage16.Focus())
-            {
-                if (Grid16.Rows.Count == 0) return;
-            }
-            else if (tabPage17.Focus())
-            {
-                if (Grid17.Rows.Count == 0) return;
-            }
-            else if (tabPage18.Focus())
-            {
-                if (Grid18.Rows.Count == 0) return;
-            }
+            DataGridView grid = (DataGridView)tab.SelectedTab.Controls[0];
+            if (grid.Rows.Count == 0) return;
             string header = "گـــزارش ثوابت ";
             List<string> footer = new List<string>();
 
-            string str = "ورژن : ";
-            if (tabPage16.Focus())
-            { str += "16"; }
-            else if (tabPage17.Focus())
-            { str += "17"; }
-            else if (tabPage18.Focus())
-            { str += "18"; }
+            string str = "ورژن : " + tab.SelectedTab.Text.Split(' ')[1];
 
             footer.Add(str);
 
@@ -408,18 +396,7 @@ namespace MixedPaymentPro.Const
             str = " شرکت نمونه نرم افزار ";
             footer.Add(str);
 
-            if (tabPage16.Focus())
-            {
-                Util.ToCsV(Grid16, header, footer, false);
-            }
-            else if (tabPage17.Focus())
-            {
-                Util.ToCsV(Grid17, header, footer, false);
-            }
-            else if (tabPage18.Focus())
-            {
-                Util.ToCsV(Grid18, header, footer, false);
-            }
+            Util.ToCsV(grid, header, footer, false);
         }
 
         private void Grid17_DataError(object sender, DataGridViewDataErrorEventArgs e)
