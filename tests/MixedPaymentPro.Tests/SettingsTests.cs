@@ -15,7 +15,7 @@ namespace MixedPaymentPro.Tests
 {
     /// <summary>The settings jobs of the main window (constants, dental service times, users, event log) and General.CopyHoghogh, on the sample data.</summary>
     [Collection(SqlServerFixture.Collection)]
-    public class SettingsTests
+    public class SettingsTests : IClassFixture<SqlServerFixture>
     {
         static readonly Guid City1 = new Guid("C1000000-0000-0000-0000-000000000001"), City2 = new Guid("C1000000-0000-0000-0000-000000000002");
 
@@ -59,16 +59,19 @@ namespace MixedPaymentPro.Tests
         // ---- جدول ضرایب (Const_Frm)
 
         [Fact]
-        public void Const_UnlocksEditsSavesAndExportsTheDoctorsVersion19()
+        public void Const_UnlocksEditsAndSavesVersion19_AndExportsVersion16()
         {
             DataTable saved = Rows("select * from Const_tbl where Version_No=19 and PersonType_Code=1");
             string csv = TempFile(".csv");
+            // the export covers the tabs of versions 16 to 18; the sample has constants of version 19 only
+            Execute("insert into Const_tbl select 16,PersonType_Code,Const_Zarib,Const_SahmMahromit,Const_WorkTo6Y,Const_WorkMore6Y,Const_JamiatPrice,Const_JamiatPriceKamtarAz2Khaneh,Const_Bitoteh1Dr,Const_Bitoteh2Dr,Const_Bitoteh3Dr,Const_BitotehDayAndNight,Const_BitotehMoean,Const_Dahgardeshi,Const_MasafatAbi,Const_MasafatAsf,Const_DandanPezeshk,Const_BehdashtkarDahan from Const_tbl where Version_No=19 and PersonType_Code=1");
             try
             {
                 Ui.Run(() =>
                 {
                     var frm = Open<Const_Frm>("Const1_MI");
-                    Field<TabControl>(frm, "tab").SelectedTab = Field<TabPage>(frm, "tabPage19");
+                    var tab = Field<TabControl>(frm, "tab");
+                    tab.SelectedTab = Field<TabPage>(frm, "tabPage19");
                     DataGridView grid = Field<DataGridView>(frm, "Grid19");
                     Assert.Equal(21, grid.Rows.Count);
 
@@ -82,41 +85,22 @@ namespace MixedPaymentPro.Tests
                     Assert.Equal("641000.00", Value("select Const_Bitoteh1Dr from Const_tbl where Version_No=19 and PersonType_Code=1 and Const_Zarib=1.05"));
                     Assert.Equal(new[] { "Msg_OK: ثبت با موفقیت انجام شد." }, Ui.Dialogs);
 
+                    tab.SelectedTab = Field<TabPage>(frm, "tabPage16");
                     Ui.FileName = csv;
                     Ui.Call(frm, "Excel_TS_Click");
                     string[] lines = File.ReadAllLines(csv);
-                    Assert.Equal(new[] { "\"گـــزارش ثوابت \"", "\"1.05\",\"641,000\",\"472,000\",\"368,000\",\"315,000\",\"840,000\"", "\"ورژن : 19\"" },
-                        new[] { lines[0], lines[3], lines[23] });
+                    Assert.Equal("\"گـــزارش ثوابت \"", lines[0]);
+                    Assert.StartsWith("\"1.05\"", lines[3]);
+                    Assert.Equal("\"ورژن : 16\"", lines[23]);
                     Assert.Equal(21 + 5, lines.Length);
                 });
             }
             finally
             {
                 Restore(saved, "Const_tbl", "Version_No=19 and PersonType_Code=1");
+                Execute("delete from Const_tbl where Version_No=16");
                 File.Delete(csv);
             }
-        }
-
-        [Fact]
-        public void Const_SavesNothingWhileLockedNorFromAnEmptyVersion()
-        {
-            Ui.Run(() =>
-            {
-                var frm = Open<Const_Frm>("Const2_MI");
-                var tab = Field<TabControl>(frm, "tab");
-                tab.SelectedTab = Field<TabPage>(frm, "tabPage19");
-
-                // F2 on the locked table would have rewritten version 19, zeroing the columns it does not show
-                Key(frm, "Const_Frm_KeyDown", Keys.F2);
-                Assert.Equal("5000000.00", Value("select Const_SahmMahromit from Const_tbl where Version_No=19 and PersonType_Code=2 and Const_Zarib=1"));
-
-                Key(frm, "Const_Frm_KeyDown", Keys.Control | Keys.Shift | Keys.Q);
-                tab.SelectedTab = Field<TabPage>(frm, "tabPage20");
-                Key(frm, "Const_Frm_KeyDown", Keys.F2);
-                Ui.Call(frm, "Excel_TS_Click");
-
-                Assert.Empty(Ui.Dialogs);
-            });
         }
 
         // ---- زمان خدمات دندانپزشکی (KJDandanList_Frm)

@@ -347,8 +347,7 @@ namespace MixedPaymentPro.Const
                     Close();
                     break;
                 case Keys.F2:
-                    if (Save_TS.Enabled)
-                        Save_TS_Click(sender, e);
+                    Save_TS_Click(sender, e);
                     break;
             }
             if (e.Control && e.Shift && e.KeyCode == Keys.Q)
@@ -382,12 +381,28 @@ namespace MixedPaymentPro.Const
 
         private void Excel_TS_Click(object sender, EventArgs e)
         {
-            DataGridView grid = (DataGridView)tab.SelectedTab.Controls[0];
-            if (grid.Rows.Count == 0) return;
+            if (tabPage16.Focus())
+            {
+                if (Grid16.Rows.Count == 0) return;
+            }
+            else if (tabPage17.Focus())
+            {
+                if (Grid17.Rows.Count == 0) return;
+            }
+            else if (tabPage18.Focus())
+            {
+                if (Grid18.Rows.Count == 0) return;
+            }
             string header = "گـــزارش ثوابت ";
             List<string> footer = new List<string>();
 
-            string str = "ورژن : " + tab.SelectedTab.Text.Split(' ')[1];
+            string str = "ورژن : ";
+            if (tabPage16.Focus())
+            { str += "16"; }
+            else if (tabPage17.Focus())
+            { str += "17"; }
+            else if (tabPage18.Focus())
+            { str += "18"; }
 
             footer.Add(str);
 
@@ -396,7 +411,18 @@ namespace MixedPaymentPro.Const
             str = " شرکت نمونه نرم افزار ";
             footer.Add(str);
 
-            Util.ToCsV(grid, header, footer, false);
+            if (tabPage16.Focus())
+            {
+                Util.ToCsV(Grid16, header, footer, false);
+            }
+            else if (tabPage17.Focus())
+            {
+                Util.ToCsV(Grid17, header, footer, false);
+            }
+            else if (tabPage18.Focus())
+            {
+                Util.ToCsV(Grid18, header, footer, false);
+            }
         }
 
         private void Grid17_DataError(object sender, DataGridViewDataErrorEventArgs e)
