@@ -29,6 +29,18 @@ namespace MixedPaymentPro.Forms
             this.Const5_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Const11_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.KJDandan_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.Reports_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond1_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond2_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond3_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond4_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond6_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond5_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCond7_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCity1_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCity2_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportCity3_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReportDef_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Users_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.UserNew_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Exit_MI = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,6 +51,7 @@ namespace MixedPaymentPro.Forms
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Define_MI,
+            this.Reports_MI,
             this.Users_MI,
             this.Exit_MI});
             this.menuStrip1.Name = "menuStrip1";
@@ -119,6 +132,99 @@ namespace MixedPaymentPro.Forms
             this.KJDandan_MI.Text = "زمان خدمات دندانپزشکی";
             this.KJDandan_MI.Click += new System.EventHandler(this.KJDandan_MI_Click);
             // 
+            // Reports_MI
+            // 
+            this.Reports_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ReportCond1_MI,
+            this.ReportCond2_MI,
+            this.ReportCond3_MI,
+            this.ReportCond4_MI,
+            this.ReportCond6_MI,
+            this.ReportCond5_MI,
+            this.ReportCond7_MI,
+            this.ReportCity1_MI,
+            this.ReportCity2_MI,
+            this.ReportCity3_MI,
+            this.ReportDef_MI});
+            this.Reports_MI.Name = "Reports_MI";
+            this.Reports_MI.Text = "گزارش ها";
+            // 
+            // ReportCond1_MI
+            // 
+            this.ReportCond1_MI.Name = "ReportCond1_MI";
+            this.ReportCond1_MI.Tag = "1";
+            this.ReportCond1_MI.Text = "فیش حقوقی ماهیانه (۷۰ درصد)";
+            this.ReportCond1_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond2_MI
+            // 
+            this.ReportCond2_MI.Name = "ReportCond2_MI";
+            this.ReportCond2_MI.Tag = "2";
+            this.ReportCond2_MI.Text = "فیش حقوقی فصلی (۳۰ درصد)";
+            this.ReportCond2_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond3_MI
+            // 
+            this.ReportCond3_MI.Name = "ReportCond3_MI";
+            this.ReportCond3_MI.Tag = "3";
+            this.ReportCond3_MI.Text = "لیست پرداخت علی الحساب ماهیانه (۷۰ درصد)";
+            this.ReportCond3_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond4_MI
+            // 
+            this.ReportCond4_MI.Name = "ReportCond4_MI";
+            this.ReportCond4_MI.Tag = "4";
+            this.ReportCond4_MI.Text = "لیست پرداخت نهایی فصلی (۳۰ درصد)";
+            this.ReportCond4_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond6_MI
+            // 
+            this.ReportCond6_MI.Name = "ReportCond6_MI";
+            this.ReportCond6_MI.Tag = "6";
+            this.ReportCond6_MI.Text = "لیست پرداخت نهایی ماهیانه (۳۰ درصد)";
+            this.ReportCond6_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond5_MI
+            // 
+            this.ReportCond5_MI.Name = "ReportCond5_MI";
+            this.ReportCond5_MI.Tag = "5";
+            this.ReportCond5_MI.Text = "گزارش عملکرد";
+            this.ReportCond5_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCond7_MI
+            // 
+            this.ReportCond7_MI.Name = "ReportCond7_MI";
+            this.ReportCond7_MI.Tag = "7";
+            this.ReportCond7_MI.Text = "گزارش عملکرد روزانه";
+            this.ReportCond7_MI.Click += new System.EventHandler(this.ReportCond_MI_Click);
+            // 
+            // ReportCity1_MI
+            // 
+            this.ReportCity1_MI.Name = "ReportCity1_MI";
+            this.ReportCity1_MI.Tag = "1";
+            this.ReportCity1_MI.Text = "گزارش پرداخت به تفکیک شهرستان";
+            this.ReportCity1_MI.Click += new System.EventHandler(this.ReportCondCity_MI_Click);
+            // 
+            // ReportCity2_MI
+            // 
+            this.ReportCity2_MI.Name = "ReportCity2_MI";
+            this.ReportCity2_MI.Tag = "2";
+            this.ReportCity2_MI.Text = "گزارش پرداخت به تفکیک مرکز";
+            this.ReportCity2_MI.Click += new System.EventHandler(this.ReportCondCity_MI_Click);
+            // 
+            // ReportCity3_MI
+            // 
+            this.ReportCity3_MI.Name = "ReportCity3_MI";
+            this.ReportCity3_MI.Tag = "3";
+            this.ReportCity3_MI.Text = "گزارش علی الحساب به تفکیک شهرستان";
+            this.ReportCity3_MI.Click += new System.EventHandler(this.ReportCondCity_MI_Click);
+            // 
+            // ReportDef_MI
+            // 
+            this.ReportDef_MI.Name = "ReportDef_MI";
+            this.ReportDef_MI.Text = "گزارش اختلاف دو نسخه محاسبه";
+            this.ReportDef_MI.Click += new System.EventHandler(this.ReportDef_MI_Click);
+            // 
             // Users_MI
             // 
             this.Users_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -174,6 +280,18 @@ namespace MixedPaymentPro.Forms
         private System.Windows.Forms.ToolStripMenuItem Const5_MI;
         private System.Windows.Forms.ToolStripMenuItem Const11_MI;
         private System.Windows.Forms.ToolStripMenuItem KJDandan_MI;
+        private System.Windows.Forms.ToolStripMenuItem Reports_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond1_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond2_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond3_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond4_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond6_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond5_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCond7_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCity1_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCity2_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportCity3_MI;
+        private System.Windows.Forms.ToolStripMenuItem ReportDef_MI;
         private System.Windows.Forms.ToolStripMenuItem Users_MI;
         private System.Windows.Forms.ToolStripMenuItem UserNew_MI;
         private System.Windows.Forms.ToolStripMenuItem Exit_MI;

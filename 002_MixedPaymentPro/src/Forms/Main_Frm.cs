@@ -53,6 +53,21 @@ namespace MixedPaymentPro.Forms
             ShowChild(new List.KJDandanList_Frm());
         }
 
+        private void ReportCond_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new List.ReportCond_Frm(Convert.ToInt16((sender as ToolStripItem).Tag)));
+        }
+
+        private void ReportCondCity_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new List.ReportCondCity_Frm(Convert.ToInt16((sender as ToolStripItem).Tag)));
+        }
+
+        private void ReportDef_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new List.ReportCondDef_Frm());
+        }
+
         private void UserNew_MI_Click(object sender, EventArgs e)
         {
             ShowChild(new Const.UserNew_Frm());

@@ -114,7 +114,7 @@ namespace MixedPaymentPro.List
                 AccountPosition6 = dt.Rows[0]["Emza_EmzaKonandeh6"].ToString();
             }
             ReportHeader hd;
-            hd = new ReportHeader(DateTimeString, PrintBy, CityName, Year3_txt.Text,
+            hd = new ReportHeader(DateTimeString, PrintBy, CityName, Year.ToString(),
                 SelectedMonthName, SelectedPersonType, selectPersonName, "نسخه " + VersionNo.ToString(),
                 SignReport1, AccountPosition1, SignReport2, AccountPosition2, SignReport3, AccountPosition3,
                 SignReport4, AccountPosition4, SignReport5, AccountPosition5, SignReport6, AccountPosition6, "", 0);
@@ -151,6 +151,7 @@ namespace MixedPaymentPro.List
                     {
                         ListReport = new List<ReportManagerDandanPezeshk>();
                         ListsumReport = new List<SumReportManagerDandanPezeshk>();
+                        sumCapPerformer = sumReal = sumSanavi = sumMava = 0;
                     }
 
                     Guid PersonGHCode = Guid.Parse(dt.Rows[i]["PersonGHDental_Code"].ToString());

@@ -352,7 +352,7 @@ namespace MixedPaymentPro.List
 
                 decimal Kasrat = TotKarkard1 - TotMaliat;
 
-                FishHeader FishHeaderRow = new FishHeader(PersonCode, PersonNo2, PersonName, PersonFamily, bytes, PersonTypeName, Secion_cmb.Text, Year.ToString(), TotKarkard1, TotMaliat, Kasrat, decimal.Zero, "نسخه " + VersionNo.ToString());
+                FishHeader FishHeaderRow = new FishHeader(PersonCode, PersonNo2, PersonName, PersonFamily, bytes, PersonTypeName, Secion_cmb.Items[Secion].ToString(), Year.ToString(), TotKarkard1, TotMaliat, Kasrat, decimal.Zero, "نسخه " + VersionNo.ToString());
                 ListFishHeader.Add(FishHeaderRow);
 
                 if (PersonTypeCode == 1 || PersonTypeCode == 2 || PersonTypeCode == 3 || PersonTypeCode == 6 || PersonTypeCode == 7)

@@ -546,7 +546,7 @@ namespace MixedPaymentPro.List
                 {
                     if (PersonTypeGroupCode == 2)
                         frm.reportViewer1.LocalReport.ReportEmbeddedResource = "MixedPaymentPro.List.ReportAmalkardByDay_rpt.rdlc";
-                    if (PersonTypeGroupCode == 1)
+                    if (PersonTypeGroupCode == 1 || PersonTypeGroupCode == 4)
                         frm.reportViewer1.LocalReport.ReportEmbeddedResource = "MixedPaymentPro.List.ReportAmalkardParastarByDay_rpt.rdlc";
                 }
                 else
