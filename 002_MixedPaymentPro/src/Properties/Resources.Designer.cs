@@ -1,7 +1,7 @@
 namespace MixedPaymentPro.Properties
 {
     /// <summary>
-    /// The program's images (Resources.resx). The art is missing: every entry is the blank placeholder Blank.png.
+    /// The program's images (Resources.resx). The art is missing: every entry is the placeholder Blank.png, a plain grey square.
     /// </summary>
     internal class Resources
     {
