@@ -52,6 +52,10 @@ namespace SqlServerStandIn
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), isDeterministic: false);
             c.CreateFunction<string, object, object>("convert", (t, v) => Engine.ConvertFunction(t, v, 0));
             c.CreateFunction<string, object, long, object>("convert", (t, v, style) => Engine.ConvertFunction(t, v, style));
+            // ROUND(x, n) as SQL Server rounds decimals: half away from zero on the decimal value, not on the double
+            // (SQLite's round(1.275, 2) gives 1.27, since 1.275 is stored as 1.27499...)
+            c.CreateFunction<object, long, object>("round", (v, n) => v is double d && n >= 0 && n <= 15
+                ? (double)Math.Round((decimal)d, (int)n, MidpointRounding.AwayFromZero) : v);
             return c;
         }
 

@@ -92,8 +92,8 @@ namespace MixedPaymentPro.Const
                 BakhshName_txt.Text = S_DT.Rows[0]["Bakhsh_Name"].ToString();
                 CityName_txt.Text = S_DT.Rows[0]["City_Name"].ToString();
                 RostaName_Txt.Text = S_DT.Rows[0]["Rosta_Name"].ToString();
-                FaseleAbi_txt.Text = decimal.Parse(S_DT.Rows[0]["Rosta_FaselAbi"].ToString()).ToString("###,###,##0");
-                FaseleAsfalt_txt.Text = decimal.Parse(S_DT.Rows[0]["Rosta_FaselAsf"].ToString()).ToString("###,###,##0");
+                FaseleAbi_txt.Text = decimal.Parse(S_DT.Rows[0]["Rosta_FaselAbi"].ToString()).ToString("###,###,##0.##");
+                FaseleAsfalt_txt.Text = decimal.Parse(S_DT.Rows[0]["Rosta_FaselAsf"].ToString()).ToString("###,###,##0.##");
                 RostaTypeCode = Int16.Parse(S_DT.Rows[0]["RostaType_Code"].ToString());
                 RostaTpe_cmb.SelectedValue = RostaTypeCode;
                 IsActive_chk.Checked = Convert.ToBoolean(S_DT.Rows[0]["Rosta_isActive"].ToString());

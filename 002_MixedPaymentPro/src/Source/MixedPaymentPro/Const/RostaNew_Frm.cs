@@ -64,8 +64,8 @@ namespace MixedPaymentPro.Const
                 BakhshName_txt.Text = D.Rows[0]["Bakhsh_Name"].ToString();
                 CityName_txt.Text = D.Rows[0]["City_Name"].ToString();
                 RostaName_Txt.Text = D.Rows[0]["Rosta_Name"].ToString();
-                FaseleAbi_txt.Text = decimal.Parse(D.Rows[0]["Rosta_FaselAbi"].ToString()).ToString("###,###,##0");
-                FaseleAsfalt_txt.Text = decimal.Parse(D.Rows[0]["Rosta_FaselAsf"].ToString()).ToString("###,###,##0");
+                FaseleAbi_txt.Text = decimal.Parse(D.Rows[0]["Rosta_FaselAbi"].ToString()).ToString("###,###,##0.##");
+                FaseleAsfalt_txt.Text = decimal.Parse(D.Rows[0]["Rosta_FaselAsf"].ToString()).ToString("###,###,##0.##");
                 short RostaTypeCode = short.Parse(D.Rows[0]["RostaType_Code"].ToString());
                 KHRostaCode = Guid.Parse(D.Rows[0]["Rosta_KhCode"].ToString());
                 KHRosta_txt.Text = D.Rows[0]["KHRostaName"].ToString();
