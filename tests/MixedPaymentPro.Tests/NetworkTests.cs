@@ -14,7 +14,7 @@ namespace MixedPaymentPro.Tests
     /// <summary>The jobs of the health-network tree (Univercity_Frm and the editors it opens, CityNew_Frm, SettingRostaForMarkaz_Frm),
     /// run on the forms' own handlers against the sample data. Each test adds its own rows or restores what it changes.</summary>
     [Collection(SqlServerFixture.Collection)]
-    public class NetworkTests
+    public class NetworkTests : IClassFixture<SqlServerFixture>
     {
         static readonly Guid City1 = new Guid("C1000000-0000-0000-0000-000000000001"), City2 = new Guid("C1000000-0000-0000-0000-000000000002"),
             Bakhsh1 = new Guid("B1000000-0000-0000-0000-000000000001"), Bakhsh2 = new Guid("B1000000-0000-0000-0000-000000000002"),
