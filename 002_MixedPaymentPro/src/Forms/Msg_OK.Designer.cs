@@ -36,7 +36,7 @@ namespace MixedPaymentPro.Forms
             this.Title_lbl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Title_lbl.ForeColor = System.Drawing.Color.White;
             this.Title_lbl.Name = "Title_lbl";
-            this.Title_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.Title_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // Msg_lbl
             // 
