@@ -29,6 +29,7 @@ namespace MixedPaymentPro.Forms
             this.Const5_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Const11_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.KJDandan_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.PersonGhEdit_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Users_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.UserNew_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Exit_MI = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,6 +40,7 @@ namespace MixedPaymentPro.Forms
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Define_MI,
+            this.PersonGhEdit_MI,
             this.Users_MI,
             this.Exit_MI});
             this.menuStrip1.Name = "menuStrip1";
@@ -119,6 +121,12 @@ namespace MixedPaymentPro.Forms
             this.KJDandan_MI.Text = "زمان خدمات دندانپزشکی";
             this.KJDandan_MI.Click += new System.EventHandler(this.KJDandan_MI_Click);
             // 
+            // PersonGhEdit_MI
+            // 
+            this.PersonGhEdit_MI.Name = "PersonGhEdit_MI";
+            this.PersonGhEdit_MI.Text = "کارکرد ماهانه پرسنل";
+            this.PersonGhEdit_MI.Click += new System.EventHandler(this.PersonGhEdit_MI_Click);
+            // 
             // Users_MI
             // 
             this.Users_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -174,6 +182,7 @@ namespace MixedPaymentPro.Forms
         private System.Windows.Forms.ToolStripMenuItem Const5_MI;
         private System.Windows.Forms.ToolStripMenuItem Const11_MI;
         private System.Windows.Forms.ToolStripMenuItem KJDandan_MI;
+        private System.Windows.Forms.ToolStripMenuItem PersonGhEdit_MI;
         private System.Windows.Forms.ToolStripMenuItem Users_MI;
         private System.Windows.Forms.ToolStripMenuItem UserNew_MI;
         private System.Windows.Forms.ToolStripMenuItem Exit_MI;

@@ -53,6 +53,11 @@ namespace MixedPaymentPro.Forms
             ShowChild(new List.KJDandanList_Frm());
         }
 
+        private void PersonGhEdit_MI_Click(object sender, EventArgs e)
+        {
+            ShowChild(new PersonGhEdit_Frm());
+        }
+
         private void UserNew_MI_Click(object sender, EventArgs e)
         {
             ShowChild(new Const.UserNew_Frm());
