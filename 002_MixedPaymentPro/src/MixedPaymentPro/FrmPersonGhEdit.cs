@@ -235,7 +235,7 @@ namespace MixedPaymentPro.Forms
             City_Cmb.Text = General.GetCityName(General.GetCityCode(MarkazCode));
             Markaz_Cmb.DropDownStyle = ComboBoxStyle.Simple;
             Markaz_Cmb.Text = General.GetMarkazName(MarkazCode);
-            Version_cmb.SelectedValue = VersioNO.ToString();
+            Version_cmb.SelectedValue = VersioNO;
             PersonName_txt.Text = General.GetPersonName(PersonCode);
             Continue_btn.Visible = Bar_btn.Visible = false;
             Search();
@@ -393,6 +393,7 @@ namespace MixedPaymentPro.Forms
             HoghoghFixIsPayed_chk.Checked = false;
             AmalkardDay_txt.Text = "30";
             isAdamHamkari_chk.Checked = false;
+            isMoean_chk.Checked = isTwoShift_chk.Checked = isDorehPezeshkKhanevadeh_chk.Checked = false; SayerKJPrice_txt.Clear();
             short TedadRoozTatil = General.GetHolidayCount(Year, MonthCode);
             TedadRoozTatil_txt.Text = TedadRoozTatil.ToString();
             TedadRoozHozor_txt.Text = (30 - TedadRoozTatil).ToString();
@@ -481,7 +482,7 @@ namespace MixedPaymentPro.Forms
            string PersonTypes = string.Empty;
 
            if (PersonType == 1 || PersonType == 10)
-               PersonTypes = "1";
+               PersonTypes = "1,10";
            if (PersonType == 2 || PersonType == 3 || PersonType == 11)
                PersonTypes = "2,3,11";
            if (PersonType == 7 || PersonType == 8)

@@ -276,6 +276,10 @@ namespace MixedPaymentPro
             MyDelPoshesh_tbl.Transaction = Trans;
             MyDelPoshesh_tbl.ExecuteNonQuery();
 
+            SqlCommand MyDelKJ_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHKJ_tbl where PersonGH_Code='{0}'", PersonGHCode.ToString()));
+            MyDelKJ_tbl.Transaction = Trans;
+            MyDelKJ_tbl.ExecuteNonQuery();
+
             SqlCommand MyDelBitoteh_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHBitoteh_tbl where PersonGH_Code='{0}'",
                          PersonGHCode.ToString()));
             MyDelBitoteh_tbl.Transaction = Trans;

@@ -131,7 +131,7 @@ namespace MixedPaymentPro.Forms
 
 
             ListPersonGHClassKJ = new List<PersonGHClassKJ>();
-            DT = General.GetTableRow(string.Format("select KJ.KJ_Code,KJ.KJ_Name,isNull(PGHKJ.PersonGHKJ_Count,0)as PersonGHKJ_Count from KJ_tbl KJ left join PersonGHKJ_tbl PGHKJ ON (KJ.KJ_Code=PGHKJ.KJ_Code and PGHKJ.PersonGH_Code='{0}') where KJ.PersonType_Code={1}", PersonGHCode.ToString(), PersonType_Code));
+            DT = General.GetTableRow(string.Format("select KJ.KJ_Code,KJ.KJ_Name,isNull(PGHKJ.PersonGHKJ_Count,0)as PersonGHKJ_Count from KJ_tbl KJ left join PersonGHKJ_tbl PGHKJ ON (KJ.KJ_Code=PGHKJ.KJ_Code and PGHKJ.PersonGH_Code='{0}') where KJ.PersonType_Code={1} and KJ.Version_No={2}", PersonGHCode.ToString(), PersonType_Code, VersioNO));
             for (int a = 0; a < DT.Rows.Count; a++)
             {
                 Int32 KJ_Code = int.Parse(DT.Rows[a]["KJ_Code"].ToString());
@@ -206,7 +206,7 @@ namespace MixedPaymentPro.Forms
                 {
                     if (pghb.MarkazCode == MarkazCode)
                     {
-                        pghb.Count = DiffCount;
+                        pghb.Count += DiffCount;
                         break;
                     }
                 }
