@@ -44,6 +44,7 @@ namespace MixedPaymentPro.Forms
             this.ReportCity2_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.ReportCity3_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.ReportDef_MI = new System.Windows.Forms.ToolStripMenuItem();
+            this.PersonGhEdit_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.Users_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.UserNew_MI = new System.Windows.Forms.ToolStripMenuItem();
             this.UserEdit_MI = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,6 +59,7 @@ namespace MixedPaymentPro.Forms
             this.Define_MI,
             this.CalcHoghogh_MI,
             this.Reports_MI,
+            this.PersonGhEdit_MI,
             this.Users_MI,
             this.Exit_MI});
             this.menuStrip1.Name = "menuStrip1";
@@ -251,6 +253,12 @@ namespace MixedPaymentPro.Forms
             this.ReportDef_MI.Text = "گزارش اختلاف دو نسخه محاسبه";
             this.ReportDef_MI.Click += new System.EventHandler(this.ReportDef_MI_Click);
             // 
+            // PersonGhEdit_MI
+            // 
+            this.PersonGhEdit_MI.Name = "PersonGhEdit_MI";
+            this.PersonGhEdit_MI.Text = "کارکرد ماهانه پرسنل";
+            this.PersonGhEdit_MI.Click += new System.EventHandler(this.PersonGhEdit_MI_Click);
+            // 
             // Users_MI
             // 
             this.Users_MI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -335,6 +343,7 @@ namespace MixedPaymentPro.Forms
         private System.Windows.Forms.ToolStripMenuItem ReportCity2_MI;
         private System.Windows.Forms.ToolStripMenuItem ReportCity3_MI;
         private System.Windows.Forms.ToolStripMenuItem ReportDef_MI;
+        private System.Windows.Forms.ToolStripMenuItem PersonGhEdit_MI;
         private System.Windows.Forms.ToolStripMenuItem Users_MI;
         private System.Windows.Forms.ToolStripMenuItem UserNew_MI;
         private System.Windows.Forms.ToolStripMenuItem UserEdit_MI;
