@@ -180,5 +180,50 @@ namespace MixedPaymentPro.Tests
                 Assert.Equal(shown.Take(2), Field<IList>(frm, "ListPersonClass").Cast<ReportCondDef_Frm.PersonClass>().Select(p => p.PersonCode));
             });
         }
+
+        static void ChooseCity(Form frm, Guid code)
+        {
+            ComboBox city = Field<ComboBox>(frm, "City_Cmb");
+            city.SelectedIndex = city.Items.Cast<DataRowView>().ToList().FindIndex(r => Guid.Parse(r["City_Code"].ToString()) == code);
+        }
+
+        [Fact]
+        public void CalcHesabPerson_TakesThePersonPickedInPersonList_WhichCloses()
+        {
+            Ui.Run(() =>
+            {
+                var frm = new CalcHesabPerson_Frm();
+                frm.Show();
+                ChooseCity(frm, City1);
+                Click(frm, "Person_btn_Click");
+                PersonList_Frm list = Application.OpenForms.OfType<PersonList_Frm>().Single();
+                Guid person = new Guid("F1000000-0000-0000-0000-000000000004");
+                Pick(list, person);
+
+                Assert.Equal(person, Field<Guid>(frm, "PersonCode"));
+                Assert.Equal(General.GetPersonName(person), Field<TextBox>(frm, "PersonName_txt").Text);
+                Assert.DoesNotContain(list, Application.OpenForms.Cast<Form>());
+            });
+        }
+
+        [Fact]
+        public void ReportCond_AddsPersonsPickedInPersonList_AndRefusesOneTwice()
+        {
+            Ui.Run(() =>
+            {
+                var frm = new ReportCond_Frm(1);
+                frm.Show();
+                ChooseCity(frm, City1);
+                Click(frm, "AddPerson_btn_Click");
+                PersonList_Frm list = Application.OpenForms.OfType<PersonList_Frm>().Single();
+                Guid first = new Guid("F1000000-0000-0000-0000-000000000001"), second = new Guid("F1000000-0000-0000-0000-000000000003");
+                Pick(list, first);
+                Pick(list, second);
+                Pick(list, first);
+
+                Assert.Equal(new[] { first, second }, Field<IList>(frm, "ListPersonClass").Cast<ReportCond_Frm.PersonClass>().Select(p => p.PersonCode));
+                Assert.Equal(new[] { "Msg_OK: این شخص قبلا انتخاب شده است." }, Ui.Dialogs);
+            });
+        }
     }
 }
