@@ -20,6 +20,8 @@ namespace MixedPaymentPro.Tests
 
         static Ui()
         {
+            // Mono's file dialogs start in the desktop folder when they know no other, and stop at a message box if it is missing
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Thread thread = new Thread(() => { foreach (Action a in Queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -63,14 +65,16 @@ namespace MixedPaymentPro.Tests
 
         static void AnswerDialogs()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            // the file dialog last: Mono's may first ask, in a message box of its own, about a folder that does not exist
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).OrderBy(f => Field(f, "owner") is FileDialog).ToList())
             {
                 Control text = f.Controls.Find("Msg_lbl", true).FirstOrDefault();
                 Dialogs.Add(f.Name + ": " + (text == null ? f.Text : text.Text).Trim());
                 if (FileName != null && Field(f, "owner") is FileDialog dialog)
                 {
                     ((ComboBox)Field(dialog, "fileNameComboBox")).Text = FileName;
-                    ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    Button save = (Button)Field(dialog, "openSaveButton");
+                    f.BeginInvoke((Action)save.PerformClick); // after this tick: the click may open a message box that a later tick answers
                     continue;
                 }
                 f.DialogResult = f.Name == "Msg_YesNo" ? Answer : DialogResult.OK;
