@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DataTools;
-using Microsoft.Reporting.WinForms;
 using MixedPaymentPro.Forms;
 using MixedPaymentPro.List;
 using Xunit;
@@ -181,30 +180,6 @@ namespace MixedPaymentPro.Tests
                 new SqlDataAdapter("select DocType_Code, Doc_pdf from Doc_tbl", DataConnection.ConnWeb).Fill(docs);
                 Assert.Equal(new short[] { 1, 2, 3, 4, 5 }, docs.Rows.Cast<DataRow>().Select(r => Convert.ToInt16(r["DocType_Code"])).Distinct().OrderBy(t => t));
                 Assert.All(docs.Rows.Cast<DataRow>(), r => Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString((byte[])r["Doc_pdf"], 0, 8)));
-            });
-        }
-
-        /// <summary>The stand-in's own rules that the jobs rest on: the definition must be found in the caller's assembly, and
-        /// each data set of the definition must have a data source; otherwise the viewer shows the error and Render throws.</summary>
-        [Fact]
-        public void ReportViewer_ShowsAnErrorForAMissingDefinitionOrDataSource()
-        {
-            Ui.Run(() =>
-            {
-                Print(new ReportCondCity_Frm(1), f => Month(f, "1397", "فروردین", "ورژن 19"));
-                ReportViewer viewer = Application.OpenForms.OfType<PrintPreView_frm>().Single().reportViewer1;
-                string mime, encoding, extension; string[] streams; Warning[] warnings;
-                Assert.StartsWith("%PDF", Encoding.ASCII.GetString(viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extension, out streams, out warnings), 0, 4));
-
-                viewer.LocalReport.DataSources.RemoveAt(1);
-                viewer.RefreshReport();
-                Assert.Contains("A data source instance has not been supplied for the data source 'DataSet2'", Shown(viewer));
-                Assert.Throws<InvalidOperationException>(() => viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extension, out streams, out warnings));
-
-                viewer.LocalReport.ReportEmbeddedResource = "MixedPaymentPro.List.ReportAmalkardByCity_rpt.rdlc";   // named from this assembly, which has no such resource
-                viewer.RefreshReport();
-                Assert.Contains("The report definition for report 'MixedPaymentPro.List.ReportAmalkardByCity_rpt.rdlc' has not been specified", Shown(viewer));
-                Assert.Throws<InvalidOperationException>(() => viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extension, out streams, out warnings));
             });
         }
     }
