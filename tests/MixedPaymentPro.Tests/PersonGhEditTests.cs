@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MixedPaymentPro.Forms;
@@ -28,6 +29,9 @@ namespace MixedPaymentPro.Tests
             try { DataTools.DataAccess.CreatCammantWithOutTrans(sql).ExecuteNonQuery(); }
             finally { DataTools.DataConnection.ConnectionWithOutTrans.Close(); }
         }
+
+        /// <summary>What the last opened print preview shows.</summary>
+        static string Sheet() => ReportTests.Shown(Application.OpenForms.OfType<PrintPreView_frm>().Last().reportViewer1);
 
         static void Select(ComboBox combo, object value)
         {
@@ -94,6 +98,16 @@ namespace MixedPaymentPro.Tests
                 Assert.Equal(1, row.Rows.Count);
                 Assert.Equal(new object[] { "30", "6", "3000", "2", "22000000", "19" }, Array.ConvertAll(row.Rows[0].ItemArray, v => (object)Convert.ToDecimal(v).ToString("0.##")));
                 Assert.Single(Field<BindingSource>(frm, "personGHClassBindingSource").List);
+
+                Call(frm, "button16_Click");   // Print_btn: the sheet of a record not calculated yet
+                Assert.Contains("محاسبه نشده", Sheet());
+                Call(frm, "CalcHoghogh_btn_Click");
+                Call(frm, "button16_Click");
+                decimal kol = decimal.Parse(Value("select PersonGHVer_KolHoghogh from PersonGHVer_tbl PGHV inner join PersonGH_tbl PGH on (PGH.PersonGH_Code=PGHV.PersonGH_Code) " +
+                    "where Year_Year=1397 and Month_Month=3 and Person_Code='F1000000-0000-0000-0000-000000000003'"));
+                Assert.DoesNotContain("محاسبه نشده", Sheet());
+                Assert.Contains(kol.ToString("###,###,###,##0"), Sheet());
+                Assert.Equal("Msg_OK: با موفقیت محاسبه شد", Ui.Dialogs.Last());
             });
         }
 

@@ -36,7 +36,7 @@ namespace MixedPaymentPro.Tests
         }
 
         /// <summary>The text of the viewer's labels and the cells of its grids, a line each.</summary>
-        static string Shown(Control viewer)
+        internal static string Shown(Control viewer)
         {
             StringBuilder text = new StringBuilder();
             foreach (Control c in viewer.Controls[0].Controls)

@@ -79,7 +79,7 @@ isnull(PersonGHVer_HaghAfzayeshDaroYari,0) PersonGHVersion_HaghAfzayeshDaroYari,
 isnull(PersonGHVer_HaghAfzayeshKhadamatParstari,0) PersonGHVersion_HaghAfzayeshKhadamatParstari,PersonGH_isAzadArea,
 PersonGH_DarsadPayesh,PersonGH_TedadBazdidAzKhanehBehdasht,PersonGH_TedadBazdidAzAghmari,
 PersonGH_TedadBazdidAzSaiari,PersonGH_TedadBazdidAzMostaghim,isnull(PersonGHVer_KolHoghogh,0) PersonGHVersion_KolHoghoghCalced,
-PersonGH_DrCount,0 as IsCalc,PersonGH_isJaneshin
+PersonGH_DrCount,(case when PersonGHVer_KolHoghogh is null then 0 else 1 end) IsCalc,PersonGH_isJaneshin
 from PersonGH_tbl PGH left join PersonGHVer_tbl PGHV on (PGH.PersonGH_Code=PGHV.PersonGH_Code)
 inner join Person_tbl P on (P.Person_Code=PGH.Person_Code)
 inner join EstekhdamiType_tbl ET on (ET.EstekhdamiType_Code=PGH.EstekhdamiType_Code)
