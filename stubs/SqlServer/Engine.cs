@@ -59,14 +59,29 @@ namespace SqlServerStandIn
             return c;
         }
 
-        /// <summary>Declared types of all columns, read back from the SQLite schema (see Sql.SqliteDecl).</summary>
+        /// <summary>Declared types of all columns, read back from the SQLite schema (see Sql.SqliteDecl). A decimal(p,s)
+        /// column keeps s places, as SQL Server stores it: triggers after each insert and update round the row's values.</summary>
         public void LoadCatalog(SqliteConnection c)
         {
             var cat = new Catalog();
-            using var cmd = c.CreateCommand();
-            cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'";
-            using var rd = cmd.ExecuteReader();
-            while (rd.Read()) cat.Columns.TryAdd(rd.GetString(0), rd.GetString(1));
+            var rounds = new Dictionary<string, List<string>>();
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "SELECT p.name, p.type, m.name FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'";
+                using var rd = cmd.ExecuteReader();
+                while (rd.Read())
+                {
+                    cat.Columns.TryAdd(rd.GetString(0), rd.GetString(1));
+                    var ti = Sql.FromDecl(rd.GetString(1));
+                    if (ti.T != SqlT.Decimal || ti.Scale < 0) continue;
+                    if (!rounds.TryGetValue(rd.GetString(2), out var set)) rounds[rd.GetString(2)] = set = new List<string>();
+                    set.Add($"\"{rd.GetString(0)}\" = round(\"{rd.GetString(0)}\", {ti.Scale})");
+                }
+            }
+            foreach (var (table, set) in rounds)
+                foreach (var verb in new[] { "INSERT", "UPDATE" })
+                    Engine.NonQuery(c, $"CREATE TRIGGER IF NOT EXISTS \"{table}_{verb}_scale\" AFTER {verb} ON \"{table}\" " +
+                        $"BEGIN UPDATE \"{table}\" SET {string.Join(", ", set)} WHERE rowid = NEW.rowid; END");
             Catalog = cat;
         }
     }

@@ -73,8 +73,8 @@ namespace MixedPaymentPro.Tests
                 Click(frm, "Save_TS_Click");
 
                 Assert.Equal("دانشگاه آزمون", General.GetUnivercityName(General.GetUnivercityCode()));
-                // centre D..05: (university 1.4 + centre 1.05 + district 1.4 + city 1.5) / 4
-                Assert.Equal(1.34m, Math.Round(decimal.Parse(Value("select Markaz_ZMAve from Markaz_tbl where Markaz_Code='D1000000-0000-0000-0000-000000000005'")), 2));
+                // centre D..05: (university 1.4 + centre 1.05 + district 1.4 + city 1.5) / 4 = 1.3375, stored in decimal(18,2) as 1.34
+                Assert.Equal("1", Value("select count(*) from Markaz_tbl where Markaz_ZMAve=1.34 and Markaz_Code='D1000000-0000-0000-0000-000000000005'"));
                 Assert.Equal(new[] { "Msg_OK: ثبت با موفقیت انجام شد" }, Ui.Dialogs);
             });
         }
