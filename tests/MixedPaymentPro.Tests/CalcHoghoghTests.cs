@@ -219,25 +219,34 @@ namespace MixedPaymentPro.Tests
         }
 
         [Fact]
-        public void Janeshin_ASubstituteGetsTheRegularsSharesPerDayAtHisCentre()
+        public void CalcHesabPerson_Frm_GivesASubstituteOfVersion20TheRegularsSharesPerDayAtHisCentre()
         {
-            InTransaction(tr =>
+            // the month's records copied to version 20 (the only rows of version 20 in this class), and a substitute's 6 days at the nurse's centre
+            General.CopyHoghogh(Year, Month, Version, Year, Month, 20, City1, true, true, false);
+            Guid Substitute = Guid.Parse("F1000000-0000-0000-0000-000000000005");
+            string Record = Guid.NewGuid().ToString();
+            string Nurse20 = General.GetTableRow("select PersonGH_Code from PersonGH_tbl where Year_Year=1397 and Month_Month=1 and Version_No=20 and Person_Code='" + Nurse + "'").Rows[0][0].ToString();
+            Copy(null, "PersonGH_tbl", "PersonGH_Code", Nurse20, "PersonGH_Code='" + Record + "'", "Person_Code='" + Substitute + "'", "PersonGH_AmalkardDay=6", "PersonGH_isJaneshin=1");
+            Ui.Run(() =>
             {
-                Guid Substitute = Guid.Parse("F1000000-0000-0000-0000-000000000005");
-                string Record = Guid.NewGuid().ToString();
-                Copy(tr, "PersonGH_tbl", "PersonGH_Code", NurseRecord, "PersonGH_Code='" + Record + "'", "Person_Code='" + Substitute + "'", "PersonGH_AmalkardDay=6", "PersonGH_isJaneshin=1");
-                General.CalcHoghogh(Year, Month, City1, Nurse, Version, tr);
-                General.CalcHoghogh(Year, Month, City1, Substitute, Version, tr);
+                CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
+                frm.Show();
+                Ui.Get<ComboBox>(frm, "City_Cmb").SelectedValue = City1;
+                Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
+                Ui.Get<CheckedListBox>(frm, "Month_chkList").SetItemChecked(0, true);
+                Ui.Get<ComboBox>(frm, "Version_cmb").SelectedValue = 20f;
+                Ui.Get<CheckBox>(frm, "Par_chk").Checked = true;
 
-                General.CalcHoghoghJaneshin(Year, Month, City1, "2,3,11", Version, tr);
+                Ui.Call(frm, "button1_Click");
 
-                // the nurse's shares for 30 days, for the substitute's 6
-                decimal[] Regular = { 6500000, 1560000, 4033250, 2677667, 1300000 };
-                decimal Kol = Regular.Sum(S => Math.Round(S * 6 / 30));
-                Assert.Equal(6500000m * 6 / 30, Share(tr, Record, "SahmMahromeiat"));
-                Assert.Equal(Kol, Share(tr, Record, "KolHoghogh"));
-                Assert.Equal(Math.Round(Kol * 97 / 100), Val(Row(tr, "select PersonGHVersion_KolHoghoghCalced from PersonGHVersion_tbl where Year_Year=1397 and Month_Month=1 and Person_Code='" + Substitute + "' and Markaz_Code='" + Centre2 + "'"), "PersonGHVersion_KolHoghoghCalced"));
+                Assert.StartsWith("Msg_OK: با موفقیت محاسبه شد", Ui.Dialogs.Single());
             });
+            // the nurse's shares for 30 days, for the substitute's 6
+            decimal[] Regular = { 6500000, 1560000, 4033250, 2677667, 1300000 };
+            decimal Kol = Regular.Sum(S => Math.Round(S * 6 / 30));
+            Assert.Equal(6500000m * 6 / 30, Share(null, Record, "SahmMahromeiat"));
+            Assert.Equal(Kol, Share(null, Record, "KolHoghogh"));
+            Assert.Equal(Math.Round(Kol * 97 / 100), Val(General.GetTableRow("select PersonGHVersion_KolHoghoghCalced from PersonGHVersion_tbl where Year_Year=1397 and Month_Month=1 and Version_No=20 and Person_Code='" + Substitute + "' and Markaz_Code='" + Centre2 + "'").Rows[0], "PersonGHVersion_KolHoghoghCalced"));
         }
 
         [Fact]
@@ -252,9 +261,9 @@ namespace MixedPaymentPro.Tests
 
                 Assert.Equal(Math.Round(6500000m * 14 / 21), Share(tr, NurseRecord, "SahmMahromeiat"));
                 Assert.Single(General.GetTableRow("select PersonGH_Code from PersonGHVer_tbl where PersonGH_Code='" + NurseRecord + "'", tr).Rows.Cast<DataRow>());
-                Assert.Single(General.GetTableRow("select Person_Code from PersonGHVersion_tbl where Year_Year=1397 and Month_Month=1 and Person_Code='" + Nurse + "'", tr).Rows.Cast<DataRow>());
+                Assert.Single(General.GetTableRow("select Person_Code from PersonGHVersion_tbl where Year_Year=1397 and Month_Month=1 and Version_No=19 and Person_Code='" + Nurse + "'", tr).Rows.Cast<DataRow>());
                 Assert.Equal(Math.Round(Share(tr, NurseRecord, "KolHoghogh") * 70 / 100), Val(Ho1(tr, Nurse), "PersonHo_AlalHesabHoghogh"));
-                Assert.Single(General.GetTableRow("select Person_Code from PersonHo_tbl where Year_Year=1397 and Month_Month=1 and Person_Code='" + Nurse + "'", tr).Rows.Cast<DataRow>());
+                Assert.Single(General.GetTableRow("select Person_Code from PersonHo_tbl where Year_Year=1397 and Month_Month=1 and Version_No=19 and Person_Code='" + Nurse + "'", tr).Rows.Cast<DataRow>());
             });
         }
 

@@ -59,31 +59,30 @@ namespace MixedPaymentPro.Tests
         // ---- جدول ضرایب (Const_Frm)
 
         [Fact]
-        public void Const_UnlocksEditsAndSavesVersion19_AndExportsVersion16()
+        public void Const_UnlocksEditsAndSavesVersion20_AndExportsVersion16()
         {
-            DataTable saved = Rows("select * from Const_tbl where Version_No=19 and PersonType_Code=1");
+            DataTable saved = Rows("select * from Const_tbl where Version_No=20 and PersonType_Code=1");
             string csv = TempFile(".csv");
-            // the export covers the tabs of versions 16 to 18; the sample has constants of version 19 only
-            Execute("insert into Const_tbl select 16,PersonType_Code,Const_Zarib,Const_SahmMahromit,Const_WorkTo6Y,Const_WorkMore6Y,Const_JamiatPrice,Const_JamiatPriceKamtarAz2Khaneh,Const_Bitoteh1Dr,Const_Bitoteh2Dr,Const_Bitoteh3Dr,Const_BitotehDayAndNight,Const_BitotehMoean,Const_Dahgardeshi,Const_MasafatAbi,Const_MasafatAsf,Const_DandanPezeshk,Const_BehdashtkarDahan from Const_tbl where Version_No=19 and PersonType_Code=1");
             try
             {
                 Ui.Run(() =>
                 {
                     var frm = Open<Const_Frm>("Const1_MI");
                     var tab = Field<TabControl>(frm, "tab");
-                    tab.SelectedTab = Field<TabPage>(frm, "tabPage19");
-                    DataGridView grid = Field<DataGridView>(frm, "Grid19");
+                    tab.SelectedTab = Field<TabPage>(frm, "tabPage20");
+                    DataGridView grid = Field<DataGridView>(frm, "Grid20");
                     Assert.Equal(21, grid.Rows.Count);
 
                     Key(frm, "Const_Frm_KeyDown", Keys.Control | Keys.Shift | Keys.Q);
-                    grid.CurrentCell = grid.Rows[1].Cells["Const_Bitoteh1Dr19"];
+                    grid.CurrentCell = grid.Rows[1].Cells["Const_Bitoteh1Dr20"];
                     Assert.True(grid.BeginEdit(true));
                     grid.EditingControl.Text = "641000";
                     grid.EndEdit();
                     Key(frm, "Const_Frm_KeyDown", Keys.F2);
 
-                    Assert.Equal("641000.00", Value("select Const_Bitoteh1Dr from Const_tbl where Version_No=19 and PersonType_Code=1 and Const_Zarib=1.05"));
+                    Assert.Equal("641000.00", Value("select Const_Bitoteh1Dr from Const_tbl where Version_No=20 and PersonType_Code=1 and Const_Zarib=1.05"));
                     Assert.Equal(new[] { "Msg_OK: ثبت با موفقیت انجام شد." }, Ui.Dialogs);
+                    Assert.Equal(641000m, Convert.ToDecimal(Field<DataGridView>(Open<Const_Frm>("Const1_MI"), "Grid20").Rows[1].Cells["Const_Bitoteh1Dr20"].Value));
 
                     tab.SelectedTab = Field<TabPage>(frm, "tabPage16");
                     Ui.FileName = csv;
@@ -97,8 +96,7 @@ namespace MixedPaymentPro.Tests
             }
             finally
             {
-                Restore(saved, "Const_tbl", "Version_No=19 and PersonType_Code=1");
-                Execute("delete from Const_tbl where Version_No=16");
+                Restore(saved, "Const_tbl", "Version_No=20 and PersonType_Code=1");
                 File.Delete(csv);
             }
         }

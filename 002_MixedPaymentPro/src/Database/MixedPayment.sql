@@ -1046,6 +1046,16 @@ INSERT INTO KJ_tbl (KJ_Code,KJ_Name,KJ_Price,PersonType_Code,Version_No) VALUES
  (14,N'رادیوگرافی ساده',70000,8,19),
  (15,N'خدمات پذیرش',10000,6,19);
 
+-- the constants and services of version 19 repeated for every other version of Version_tbl; a service of another
+-- version is coded version*1000 + its code in version 19 (18.1 -> 18101), as KJDandan_tbl numbers its codes
+INSERT INTO Const_tbl (Version_No,PersonType_Code,Const_Zarib,Const_SahmMahromit,Const_WorkTo6Y,Const_WorkMore6Y,Const_JamiatPrice,Const_JamiatPriceKamtarAz2Khaneh,Const_Bitoteh1Dr,Const_Bitoteh2Dr,Const_Bitoteh3Dr,Const_BitotehDayAndNight,Const_BitotehMoean,Const_Dahgardeshi,Const_MasafatAbi,Const_MasafatAsf,Const_DandanPezeshk,Const_BehdashtkarDahan)
+SELECT V.Version_No,C.PersonType_Code,C.Const_Zarib,C.Const_SahmMahromit,C.Const_WorkTo6Y,C.Const_WorkMore6Y,C.Const_JamiatPrice,C.Const_JamiatPriceKamtarAz2Khaneh,C.Const_Bitoteh1Dr,C.Const_Bitoteh2Dr,C.Const_Bitoteh3Dr,C.Const_BitotehDayAndNight,C.Const_BitotehMoean,C.Const_Dahgardeshi,C.Const_MasafatAbi,C.Const_MasafatAsf,C.Const_DandanPezeshk,C.Const_BehdashtkarDahan
+FROM Const_tbl C CROSS JOIN Version_tbl V WHERE C.Version_No=19 AND V.Version_No<>19;
+
+INSERT INTO KJ_tbl (KJ_Code,KJ_Name,KJ_Price,PersonType_Code,Version_No)
+SELECT CAST(ROUND(V.Version_No*1000,0) AS int)+K.KJ_Code,K.KJ_Name,K.KJ_Price,K.PersonType_Code,V.Version_No
+FROM KJ_tbl K CROSS JOIN Version_tbl V WHERE K.Version_No=19 AND V.Version_No<>19;
+
 -- dental services of every version shown by KJDandanList_Frm; code = version*1000 (18.1 -> 18100) + item
 INSERT INTO KJDandan_tbl (KJDandan_Code,KJDandan_Name,KJDandan_TimeByMin,Version_No) VALUES
  (16001,N'معاینه و تشکیل پرونده',10,16),
