@@ -39,12 +39,7 @@ namespace MixedPaymentPro.Tests
             Exec(null, "Delete From PersonHo_tbl where Year_Year=1397 and Month_Month=1 and Person_Code in (select Person_Code" + Doctors + ")");
             Ui.Run(() =>
             {
-                CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
-                frm.Show();
-                Ui.Get<ComboBox>(frm, "City_Cmb").SelectedValue = City1;
-                Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
-                Ui.Get<CheckedListBox>(frm, "Month_chkList").SetItemChecked(0, true);
-                Ui.Get<ComboBox>(frm, "Version_cmb").SelectedValue = Version;
+                CalcHesabPerson_Frm frm = Farvardin(Version);
                 Ui.Get<CheckBox>(frm, "Dr_chk").Checked = true;
 
                 Ui.Call(frm, "button1_Click");
@@ -229,12 +224,7 @@ namespace MixedPaymentPro.Tests
             Copy(null, "PersonGH_tbl", "PersonGH_Code", Nurse20, "PersonGH_Code='" + Record + "'", "Person_Code='" + Substitute + "'", "PersonGH_AmalkardDay=6", "PersonGH_isJaneshin=1");
             Ui.Run(() =>
             {
-                CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
-                frm.Show();
-                Ui.Get<ComboBox>(frm, "City_Cmb").SelectedValue = City1;
-                Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
-                Ui.Get<CheckedListBox>(frm, "Month_chkList").SetItemChecked(0, true);
-                Ui.Get<ComboBox>(frm, "Version_cmb").SelectedValue = 20f;
+                CalcHesabPerson_Frm frm = Farvardin(20f);
                 Ui.Get<CheckBox>(frm, "Par_chk").Checked = true;
 
                 Ui.Call(frm, "button1_Click");
@@ -277,12 +267,7 @@ namespace MixedPaymentPro.Tests
             {
                 Ui.Run(() =>
                 {
-                    CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
-                    frm.Show();
-                    Ui.Get<ComboBox>(frm, "City_Cmb").SelectedValue = City1;
-                    Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
-                    Ui.Get<CheckedListBox>(frm, "Month_chkList").SetItemChecked(0, true);
-                    Ui.Get<ComboBox>(frm, "Version_cmb").SelectedValue = Version;
+                    CalcHesabPerson_Frm frm = Farvardin(Version);
                     Ui.Get<RadioButton>(frm, "Person_RG").Checked = true;
                     typeof(CalcHesabPerson_Frm).GetField("PersonCode", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frm, Nurse);
 
@@ -299,6 +284,18 @@ namespace MixedPaymentPro.Tests
         }
 
         // ---------------------------------------------------------------- helpers
+
+        /// <summary>CalcHesabPerson_Frm shown, with city 1, 1397, فروردین and the version chosen.</summary>
+        static CalcHesabPerson_Frm Farvardin(float version)
+        {
+            CalcHesabPerson_Frm frm = new CalcHesabPerson_Frm();
+            frm.Show();
+            Ui.Get<ComboBox>(frm, "City_Cmb").SelectedValue = City1;
+            Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
+            Ui.Get<CheckedListBox>(frm, "Month_chkList").SetItemChecked(0, true);
+            Ui.Get<ComboBox>(frm, "Version_cmb").SelectedValue = version;
+            return frm;
+        }
 
         /// <summary>Runs body in a transaction of DataConnection.Connection and rolls it back.</summary>
         static void InTransaction(Action<SqlTransaction> body)
