@@ -12,7 +12,8 @@ namespace MixedPaymentPro.Tests
     [Collection(SqlServerFixture.Collection)]
     public class PersonGhEditTests : IClassFixture<SqlServerFixture>
     {
-        static readonly Guid City1 = new Guid("C1000000-0000-0000-0000-000000000001"), Markaz2 = new Guid("D1000000-0000-0000-0000-000000000002");
+        static readonly Guid City1 = new Guid("C1000000-0000-0000-0000-000000000001"), Markaz2 = new Guid("D1000000-0000-0000-0000-000000000002"),
+            Zahra = new Guid("F1000000-0000-0000-0000-000000000003");
 
         public PersonGhEditTests(SqlServerFixture server) { server.UseStandIn(); }
 
@@ -81,10 +82,15 @@ namespace MixedPaymentPro.Tests
         {
             Ui.Run(() =>
             {
-                var frm = new PersonGhEdit_Frm(new Guid("6A000000-0000-0000-0000-000000000007"));   // زهرا کریمی, month 1
+                var frm = new PersonGhEdit_Frm(new Guid("6A000000-0000-0000-0000-000000000001"));   // علی رضایی, month 1: three services
+                frm.Show();
+                DataGridView services = Field<DataGridView>(frm, "dataGridView1");
+                services.CurrentCell = services[0, 2];
                 Call(frm, "Bar_btn_Click");
+                Call(frm, "PL_SelectPerson", Zahra);
                 Select(Field<ComboBox>(frm, "Month_cmb"), 3);
                 Call(frm, "button1_Click");   // Continue_btn: no record in month 3 yet
+                Assert.Equal(2, services.Rows.Count);
                 Assert.Equal("6", Field<TextBox>(frm, "TedadRoozTatil_txt").Text);   // Holiday_tbl of month 3
                 Call(frm, "button13_Click");
                 Assert.Equal("30", Field<TextBox>(frm, "AmalkardDay_txt").Text);
@@ -108,6 +114,16 @@ namespace MixedPaymentPro.Tests
                 Assert.DoesNotContain("محاسبه نشده", Sheet());
                 Assert.Contains(kol.ToString("###,###,###,##0"), Sheet());
                 Assert.Equal("Msg_OK: با موفقیت محاسبه شد", Ui.Dialogs.Last());
+
+                Call(frm, "Bar_btn_Click");
+                Call(frm, "PL_SelectPerson", new Guid("F1000000-0000-0000-0000-000000000001"));
+                Select(Field<ComboBox>(frm, "Month_cmb"), 1);
+                Call(frm, "button1_Click");   // his record of month 1 again
+                services.CurrentCell = services[0, 2];
+                Call(frm, "Bar_btn_Click");
+                Call(frm, "PL_SelectPerson", Zahra);
+                Call(frm, "button1_Click");   // her record of month 1
+                Assert.Equal(new[] { "40", "3" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
             });
         }
 

@@ -475,6 +475,7 @@ namespace MixedPaymentPro.Forms
                ListPersonGHClassKJ.Add(PGH);
                }
 
+           personGHClassKJBindingSource.Position = 0;
            personGHClassKJBindingSource.ResetBindings(false);
            personGHClassKJBindingSource.DataSource = ListPersonGHClassKJ;
 

@@ -141,6 +141,7 @@ namespace MixedPaymentPro.Forms
                 ListPersonGHClassKJ.Add(PGHKJ);
             }
 
+            personGHClassKJBindingSource.Position = 0;
             personGHClassKJBindingSource.DataSource = ListPersonGHClassKJ;
             personGHClassKJBindingSource.ResetBindings(false);
 
