@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 
 namespace DataTools
 {
@@ -54,7 +55,7 @@ namespace DataTools
             {
                 SqlCommand Comand = DataConnection.Connection.CreateCommand();
                 Comand.CommandTimeout = 0;
-                Comand.CommandText = CommandText;
+                Comand.CommandText = "SET DEADLOCK_PRIORITY " + DEADLOCK_PRIORITY.ToString(CultureInfo.InvariantCulture) + ";" + Environment.NewLine + CommandText;
                 Comand.CommandType = CommandType.Text;
                 return Comand;
             }
