@@ -295,9 +295,9 @@ PersonGHIDDest.ToString(), PersonGHDentalIDSrc.ToString(), VersionNODest));
             {
                 if (Price <= 30000000) return 0;
                 if (Price <= 75000000) return (Price - 30000000) / 10;
-                if (Price <= 105000000) return 3000000 + (Price - 75000000) * 15 / 100;
-                if (Price <= 150000000) return 7500000 + (Price - 105000000) * 20 / 100;
-                return (Price - 150000000) * 25 / 100 + 16500000;
+                if (Price <= 105000000) return 4500000 + (Price - 75000000) * 15 / 100;
+                if (Price <= 150000000) return 9000000 + (Price - 105000000) * 20 / 100;
+                return (Price - 150000000) * 25 / 100 + 18000000;
             }
 
             return 0;
