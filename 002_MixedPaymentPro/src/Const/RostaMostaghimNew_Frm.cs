@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DataTools;
@@ -170,7 +171,7 @@ namespace MixedPaymentPro.Const
                 if (S_DT.Rows.Count == 0)
                 {
                     RostaMostaghimCode = Guid.NewGuid();
-                    SqlCommand S_Cmd = DataAccess.CreatCammantText(String.Format(" insert into Rosta_tbl(Markaz_Code,Rosta_Name,Rosta_FaselAbi,Rosta_FaselAsf,RostaType_Code,Rosta_Code,Rosta_isActive,Rosta_Jameiat) values('{0}',@Rosta_Name,{1},{2},{3},'{4}',{5},{6})", MarkazCode.ToString(), decimal.Parse(FaseleAbi_txt.Text), decimal.Parse(FaseleAsfalt_txt.Text), RostaTypeCode, RostaMostaghimCode.ToString(),Convert.ToInt16(IsActive_chk.Checked),0));
+                    SqlCommand S_Cmd = DataAccess.CreatCammantText(String.Format(CultureInfo.InvariantCulture, " insert into Rosta_tbl(Markaz_Code,Rosta_Name,Rosta_FaselAbi,Rosta_FaselAsf,RostaType_Code,Rosta_Code,Rosta_isActive,Rosta_Jameiat) values('{0}',@Rosta_Name,{1},{2},{3},'{4}',{5},{6})", MarkazCode.ToString(), decimal.Parse(FaseleAbi_txt.Text), decimal.Parse(FaseleAsfalt_txt.Text), RostaTypeCode, RostaMostaghimCode.ToString(),Convert.ToInt16(IsActive_chk.Checked),0));
                     S_Cmd.Parameters.AddWithValue("@Rosta_Name", RostaName_Txt.Text);
                     S_Cmd.Transaction = S_Tran;
                     S_Cmd.ExecuteNonQuery();
@@ -181,7 +182,7 @@ namespace MixedPaymentPro.Const
                 }
                 else
                 {
-                    SqlCommand S_Cmd = DataAccess.CreatCammantText(String.Format(" update Rosta_tbl set Rosta_Name=@Rosta_Name,Rosta_FaselAbi={0},Rosta_FaselAsf={1},Rosta_isActive={2},Markaz_Code='{3}',RostaType_Code={4} where Rosta_Code = '{5}'", decimal.Parse(FaseleAbi_txt.Text), decimal.Parse(FaseleAsfalt_txt.Text), Convert.ToInt16(IsActive_chk.Checked),MarkazCode.ToString(),RostaTypeCode,RostaMostaghimCode.ToString()));
+                    SqlCommand S_Cmd = DataAccess.CreatCammantText(String.Format(CultureInfo.InvariantCulture, " update Rosta_tbl set Rosta_Name=@Rosta_Name,Rosta_FaselAbi={0},Rosta_FaselAsf={1},Rosta_isActive={2},Markaz_Code='{3}',RostaType_Code={4} where Rosta_Code = '{5}'", decimal.Parse(FaseleAbi_txt.Text), decimal.Parse(FaseleAsfalt_txt.Text), Convert.ToInt16(IsActive_chk.Checked),MarkazCode.ToString(),RostaTypeCode,RostaMostaghimCode.ToString()));
                     S_Cmd.Parameters.AddWithValue("@Rosta_Name", RostaName_Txt.Text);
                     S_Cmd.Transaction = S_Tran;
                     S_Cmd.ExecuteNonQuery();
