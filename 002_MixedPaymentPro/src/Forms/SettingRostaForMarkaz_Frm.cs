@@ -63,6 +63,7 @@ namespace MixedPaymentPro.Forms
                 Markaz_cmb.DataSource = dt;
                 Markaz_cmb.ValueMember = "Markaz_Code";
                 Markaz_cmb.DisplayMember = "Markaz_Name";
+                Markaz_cmb.SelectedValueChanged -= new EventHandler(Markaz_cmb_SelectedValueChanged);
                 Markaz_cmb.SelectedValueChanged += new EventHandler(Markaz_cmb_SelectedValueChanged);
                 FillKHRosta();
                 FillRostaMostaghim();
@@ -229,6 +230,7 @@ namespace MixedPaymentPro.Forms
                 KHRosta_cmb.DataSource = dt;
                 KHRosta_cmb.ValueMember = "Rosta_Code";
                 KHRosta_cmb.DisplayMember = "Rosta_Name";
+                KHRosta_cmb.SelectedValueChanged -= new EventHandler(KHRosta_cmb_SelectedValueChanged);
                 KHRosta_cmb.SelectedValueChanged += new EventHandler(KHRosta_cmb_SelectedValueChanged);
                 FillRosta();
             }
@@ -507,6 +509,12 @@ namespace MixedPaymentPro.Forms
                         cmd.Transaction = tr;
                         cmd.ExecuteNonQuery();
                     }
+                    else
+                    {
+                        cmd = DataAccess.CreatCammantText(string.Format(" update Rosta_tbl set RostaType_Code = 2 where Rosta_Code='{0}' and RostaType_Code = 4", R_code.ToString()));
+                        cmd.Transaction = tr;
+                        cmd.ExecuteNonQuery();
+                    }
 
                 }
 
@@ -528,6 +536,12 @@ namespace MixedPaymentPro.Forms
                         }
 
                         cmd = DataAccess.CreatCammantText(string.Format(" update Rosta_tbl set RostaType_Code = 5 where Rosta_Code='{0}'", R_code.ToString()));
+                        cmd.Transaction = tr;
+                        cmd.ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        cmd = DataAccess.CreatCammantText(string.Format(" update Rosta_tbl set RostaType_Code = 3 where Rosta_Code='{0}' and RostaType_Code = 5", R_code.ToString()));
                         cmd.Transaction = tr;
                         cmd.ExecuteNonQuery();
                     }
