@@ -328,7 +328,7 @@ namespace MixedPaymentPro.List
             }
             else if(tabPage181.Focus())
             {
-                VerNo = 18;
+                VerNo = 18.1F;
                 for (int i = 0; i < Grid181.Rows.Count; i++)
                 {
                     string KJName=Grid181.Rows[i].Cells["KJDandan_Name181"].Value.ToString();
