@@ -336,7 +336,8 @@ namespace MixedPaymentPro.List
                 Newsum = new SumReportManagerDandanPezeshk(sumCapPerformer, sumReal, sumSanavi, sumMava);
                 ListsumReport.Add(Newsum);
                 Forms.PrintPreView_frm frm = new Forms.PrintPreView_frm();
-                if (Convert.ToDecimal(VersionNo) <= Convert.ToDecimal(18.2))
+                if ((Convert.ToDecimal(VersionNo) <= Convert.ToDecimal(18.2)) ||
+                    (Convert.ToDecimal(VersionNo) >= Convert.ToDecimal(20)))
                     frm.reportViewer1.LocalReport.ReportEmbeddedResource = "MixedPaymentPro.List.ReportAmalkardDandanPezeshk_rpt.rdlc";
                 else
                     frm.reportViewer1.LocalReport.ReportEmbeddedResource = "MixedPaymentPro.List.ReportAmalkardDandanPezeshk19_rpt.rdlc";
