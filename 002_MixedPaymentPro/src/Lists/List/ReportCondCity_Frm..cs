@@ -155,6 +155,13 @@ namespace MixedPaymentPro.List
                     Month_cmb.Focus();
                 }
             }
+            if (month2_pnl.Visible) {
+                if (Year3_txt.Text == string.Empty) {
+                    errorProvider1.SetError(Year3_txt, "خطا در ورود اطلاعات");
+                    valid = false;
+                    Year3_txt.Focus();
+                }
+            }
             if (City_pnl.Visible) {
                 if (City_Cmb.SelectedItem == null) {
                     errorProvider1.SetError(City_Cmb, "خطا در ورود اطلاعات");
@@ -214,7 +221,7 @@ namespace MixedPaymentPro.List
                             case when P.PersonType_Code in (2,7) then COUNT(*)else 0 end PersonCount2,
                             case when P.PersonType_Code in (3,8) then COUNT(*)else 0 end PersonCount3,
                             case when P.PersonType_Code=4 then COUNT(*)else 0 end PersonCount4,
-                            case when P.PersonType_Code=5 then COUNT(*)else 0 end PersonCount5,
+                            case when P.PersonType_Code in (5,9) then COUNT(*)else 0 end PersonCount5,
                             case when P.PersonType_Code=6 then COUNT(*)else 0 end PersonCount6,
                             case when P.PersonType_Code=1 then SUM(PersonHo_KolHoghoghCalced) else 0 end KolHoghogh1,
                             case when P.PersonType_Code in (2,7) then SUM(PersonHo_KolHoghoghCalced) else 0 end KolHoghogh2,
@@ -299,7 +306,7 @@ namespace MixedPaymentPro.List
                 select M.Markaz_Code,Markaz_Name,P.PersonType_Code,
                             0,0,0,
                             case when P.PersonType_Code=4 then COUNT(*)else 0 end PersonCount4,
-                            case when P.PersonType_Code=5 then COUNT(*)else 0 end PersonCount5,0,
+                            case when P.PersonType_Code in (5,9) then COUNT(*)else 0 end PersonCount5,0,
                             0,0,0,0,
                             case when P.PersonType_Code=4 then SUM(PersonGHDentalVersion_KolHoghoghCalced) else 0 end KolHoghogh4,
                             case when P.PersonType_Code in (5,9) then SUM(PersonGHDentalVersion_KolHoghoghCalced) else 0 end KolHoghogh5
