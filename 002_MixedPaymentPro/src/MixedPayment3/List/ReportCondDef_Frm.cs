@@ -116,8 +116,8 @@ namespace MixedPaymentPro.List
                 }
                 else
                 {
-                    this.MondehHoghogh_Neg = HoghoghBefMaliatCalc_Neg;
-                    this.MondehHoghogh_Pos = HoghoghBefMaliatCalc_Pos;
+                    this.MondehHoghogh_Neg = MondehHoghogh_Neg;
+                    this.MondehHoghogh_Pos = MondehHoghogh_Pos;
                     MaliatDiff = 0;
                 }
             }
