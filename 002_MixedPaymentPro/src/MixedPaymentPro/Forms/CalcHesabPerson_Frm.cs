@@ -7,6 +7,7 @@ using MixedPaymentPro.List;
 using DataTools;
 
 using System.Data;
+using System.Globalization;
 
 
 namespace MixedPaymentPro.Forms
@@ -145,7 +146,7 @@ namespace MixedPaymentPro.Forms
                                                     "inner join Person_tbl P ON (PGH.Person_Code=P.Person_Code) " +
                                                               "where PGH.Year_Year={0} and PGH.Month_Month={1} and BKH.City_Code='{2}' and PGH.PersonType_Code in ({3}) and PGH.Version_No={4} "+
                                                          "order by PGH.Person_Code ",
-                                                         Year, Month, CityCode.ToString(), PersonTypeList,Version);
+                                                         Year, Month, CityCode.ToString(), PersonTypeList,Version.ToString(CultureInfo.InvariantCulture));
                     }
                     else
                     {
@@ -161,7 +162,7 @@ namespace MixedPaymentPro.Forms
                                                     "inner join Person_tbl P ON (PGH.Person_Code=P.Person_Code) " +
                                                               "where PGH.Year_Year={0} and PGH.Month_Month={1} and BKH.City_Code='{2}' and P.Person_Code='{3}' and PGH.Version_No={4} "+
                                                         "order by PGH.Person_Code ",
-                                                         Year, Month, CityCode.ToString(), PersonCode,Version);
+                                                         Year, Month, CityCode.ToString(), PersonCode,Version.ToString(CultureInfo.InvariantCulture));
                     }
                     //--------------------------
                     DataTable Dt = General.GetTableRow(Sql,Transaction);
