@@ -299,13 +299,13 @@ where PG.Person_Code = '{PersonCode.ToString()}' and PG.Year_Year={Year} and PG.
 
                         if (RostaTypeCode == 4)
                         {
-                            if (RoztaAghmariText == string.Empty)
+                            if (RoztaMostaghimText == string.Empty)
                             {
-                                RoztaAghmariText = Bit.Rows[j]["Rosta_Name"].ToString();
+                                RoztaMostaghimText = Bit.Rows[j]["Rosta_Name"].ToString();
                             }
                             else
                             {
-                                RoztaAghmariText = RoztaAghmariText + " ، " + Bit.Rows[j]["Rosta_Name"].ToString();
+                                RoztaMostaghimText = RoztaMostaghimText + " ، " + Bit.Rows[j]["Rosta_Name"].ToString();
                             }
                         }
 
