@@ -506,6 +506,7 @@ namespace MixedPaymentPro.List
 
                             Byte[] bytes = frm.reportViewer1.LocalReport.Render(
                               "PDF", null, out mimeType, out encoding, out extension, out streamids, out warnings);
+                            frm.Dispose();
 
                             SqlCommand CC1 = DataAccess.CreatCammantTextWeb(@" Update Person_tbl Set Person_Name=@PersonName,Person_Family=@PersonFamily where Person_Code=@PersonCode ");
                             CC1.Parameters.AddWithValue("@PersonName", PersonName);
