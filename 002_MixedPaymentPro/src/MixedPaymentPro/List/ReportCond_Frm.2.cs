@@ -453,6 +453,10 @@ namespace MixedPaymentPro.List
                                                      HaghAfzayeshKhadamatParstari.ToString("###,###,###,###,###,###,###,##0"),
                                                      KolBestPriceBefore.ToString("###,###,###,###,###,###,###,##0"), KolSahm.ToString("###,###,###,###,###,###,###,##0"));
                                 ListSum.Add(manSum);
+                                ListReportHeader.Clear();
+                                ListReportHeader.Add(new ReportHeader(Date1, UserName
+                                    , CityName, Year.ToString(), MonthCod2, PersonType, Person1, "نسخه " + VersionNo.ToString(), EmzaCaption1, EmzaEmzaKonandeh1,
+                                    EmzaCaption2, EmzaEmzaKonandeh2, EmzaCaption3, EmzaEmzaKonandeh3, EmzaCaption4, EmzaEmzaKonandeh4, EmzaCaption5, EmzaEmzaKonandeh5, EmzaCaption6, EmzaEmzaKonandeh6, "", List1.Count));
                                 frm4.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", List1));
                                 frm4.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet2", ListReportHeader));
                                 frm4.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet3", ListSum));
