@@ -193,7 +193,7 @@ namespace MixedPaymentPro.List
 
                                 //بدست اوردن نوع مدرک
                                 DataTable PersonTypeCodeTable = General.GetTableRow(string.Format(
-                                    " select distinct (case when PersonType_Code in (2,3,7,8,6) then 2 else PersonType_Code end) PersonType_Code" +
+                                    " select distinct (case when PersonType_Code in (2,3,7,8,6,11) then 2 else PersonType_Code end) PersonType_Code" +
                                      " from PersonGH_tbl PG" +
                                     	" inner join Markaz_tbl M on (M.Markaz_Code = PG.Markaz_Code)" +
                                         " inner join Bakhsh_tbl B on (B.Bakhsh_Code=M.Bakhsh_Code)" +
@@ -220,8 +220,16 @@ namespace MixedPaymentPro.List
                                     Msg_OK_frm.ShowDialog();
                                     return;
                                 }
+                                short PersonTypeCode = short.Parse(PersonTypeCodeTable.Rows[0]["PersonType_Code"].ToString());
 
-                                PrintReportDr(false, General.GuidZero, 0, 0, 0, 0, false);
+                                if (PersonTypeCode == 2 || PersonTypeCode == 1 || PersonTypeCode == 3 || PersonTypeCode == 10 || PersonTypeCode == 11)
+                                {
+                                    PrintReportDr(false, General.GuidZero, 0, 0, 0, 0, false);
+                                }
+                                else if (PersonTypeCode == 4)
+                                {
+                                    PrintReportDandanPezeshk(false, General.GuidZero, 0, 0, 0, 0);
+                                }
                             }
                         }
                     }
