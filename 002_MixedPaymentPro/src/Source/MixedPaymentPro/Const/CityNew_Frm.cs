@@ -103,10 +103,11 @@ namespace MixedPaymentPro.Const
         return;
       bool IsOk = false;
 
-      DataConnection.Connection.Open();
-      SqlTransaction Transaction = DataConnection.Connection.BeginTransaction();
+      SqlTransaction Transaction = null;
       try
         {
+        DataConnection.Connection.Open();
+        Transaction = DataConnection.Connection.BeginTransaction();
         SqlCommand cmdSelect = DataAccess.CreatCammantText(@" select City_Code,City_Name,City_ZM from City_tbl where City_Code = @City_Code");
         cmdSelect.Parameters.AddWithValue("@City_Code", CityCode.ToString());
         cmdSelect.Transaction = Transaction;
@@ -181,7 +182,8 @@ namespace MixedPaymentPro.Const
         }
       catch (Exception exc)
         {
-        Transaction.Rollback();
+        if (Transaction != null)
+          Transaction.Rollback();
         IsOk = false;
         General.WriteINPaHistoryForLog(exc.Message + " - " + Name);
         var msg_OK = new Msg_OK(exc.Message, 3);
