@@ -275,6 +275,7 @@ namespace MixedPaymentPro.List
                                 frm.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet3", ListsumReport));
                                 frm.reportViewer1.RefreshReport();
                                 byte[] buffer = frm.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out filenameExtension, out streamIds, out warnings);
+                                frm.Dispose();
 
                                 SqlCommand cmd;
                                 cmd = DataAccess.CreatCammantTextWeb(@"update Person_tbl Set Person_Name=@Name,Person_Family=@Family where Person_Code=@Code ");

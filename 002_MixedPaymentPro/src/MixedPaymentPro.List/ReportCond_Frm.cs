@@ -428,6 +428,7 @@ namespace MixedPaymentPro.List
 
 
                         byte[] pdf = frm.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streamids, out warnings);
+                        frm.Dispose();
 
                         System.Data.SqlClient.SqlCommand Command = DataTools.DataAccess.CreatCammantTextWeb(string.Format(@"update Person_tbl Set Person_Name=@PersonName,Person_Family=@PersonFamily where Person_Code='{0}' ", PersonCode));
                         Command.Parameters.AddWithValue("@PersonName", PersonName);

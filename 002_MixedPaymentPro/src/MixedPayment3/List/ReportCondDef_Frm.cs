@@ -620,6 +620,7 @@ namespace MixedPaymentPro.List
 
                             PV.reportViewer1.RefreshReport();
                             Byte[] mybytes = PV.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streamids, out warnings);
+                            PV.Dispose();
 
                             SqlCommand mcm = DataAccess.CreatCammantTextWeb("update Person_tbl Set Person_Name=@Name,Person_Family=@Family where Person_Code=@Code ");
                             mcm.Transaction = mt;

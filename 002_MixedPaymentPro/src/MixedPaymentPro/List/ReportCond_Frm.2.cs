@@ -462,6 +462,7 @@ namespace MixedPaymentPro.List
                                 frm4.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet3", ListSum));
                                 frm4.reportViewer1.RefreshReport();
                                 byte[] file = frm4.reportViewer1.LocalReport.Render("PDF", null, out DeviceInfo, out FileNameExtension, out MimeType, out streams, out warnings);
+                                frm4.Dispose();
 
                                 SqlCommand com = DataTools.DataAccess.CreatCammantTextWeb("update Person_tbl Set Person_Name=@Name,Person_Family=@Family where Person_Code=@Code ");
                                 com.Parameters.Add(new SqlParameter("@Name", Person1));
