@@ -237,6 +237,21 @@ namespace MixedPaymentPro.List
                     Secion_cmb.Focus();
                 }
             }
+            if (month2_pnl.Visible)
+            {
+                if (Year3_txt.Text == string.Empty)
+                {
+                    errorProvider1.SetError(Year3_txt, "خطا در ورود اطلاعات");
+                    blnIs = false;
+                    Year3_txt.Focus();
+                }
+                if (Month_chkList.CheckedItems.Count == 0)
+                {
+                    errorProvider1.SetError(Month_chkList, " حداقل یک ماه را انتخاب کنید. ");
+                    blnIs = false;
+                    Month_chkList.Focus();
+                }
+            }
             if (City_pnl.Visible)
             {
                 if (City_Cmb.SelectedItem == null)
