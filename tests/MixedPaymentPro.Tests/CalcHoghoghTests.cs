@@ -191,6 +191,10 @@ namespace MixedPaymentPro.Tests
                 Assert.Equal(Tax1397(Fix + Whole), Val(Ho, "PersonHo_MaliatFixAndKol30Darsad"));
                 Assert.Equal(Tax1397(Whole), Val(Ho, "PersonHo_MaliatBadPayesh"));
             });
+            // from 1399 each bracket starts where the one below ends: 10 % above 30,000,000, 15 % above 75,000,000, 20 % above 105,000,000, 25 % above 150,000,000
+            Assert.Equal(4500000 + 15000000 * 15 / 100, General.CalcTax(90000000, 1399));
+            Assert.Equal(9000000 + 15000000 * 20 / 100, General.CalcTax(120000000, 1399));
+            Assert.Equal(18000000 + 50000000 * 25 / 100, General.CalcTax(200000000, 1400));
         }
 
         [Fact]

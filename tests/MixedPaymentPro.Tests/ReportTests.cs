@@ -19,6 +19,7 @@ namespace MixedPaymentPro.Tests
     public class ReportTests : IClassFixture<SqlServerFixture>
     {
         static readonly Guid City1 = Guid.Parse("c1000000-0000-0000-0000-000000000001");
+        static readonly Guid Dentist = Guid.Parse("f1000000-0000-0000-0000-000000000008");
         const string ProcessingError = "An error occurred during local report processing";
 
         public ReportTests(SqlServerFixture server) { server.UseStandIn(); }
@@ -60,6 +61,11 @@ namespace MixedPaymentPro.Tests
             foreach (string c in new[] { "Dr_chk", "Parastar_chk", "ParaClinic_chk", "DandanPezesh_chk", "Sayer_chk" }) Get<CheckBox>(form, c).Checked = true;
         }
 
+        static void PickPerson(Form form, Guid person)
+        {
+            form.GetType().GetMethod("PL1_SelectPersonNotClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { person });
+        }
+
         static void Months(Form form, params int[] months)
         {
             CheckedListBox list = Get<CheckedListBox>(form, "Month_chkList");
@@ -75,6 +81,7 @@ namespace MixedPaymentPro.Tests
         [InlineData(5, "DandanPezesh_Radio", "گزارش عملکرد دندانپزشکان", "امیر صادقی")]
         [InlineData(6, null, "لیست پرداخت نهایی", "علی رضایی")]
         [InlineData(7, "Sayer_Radio", "گزارش عملکرد", "مهدی کاظمی")]
+        [InlineData(7, "Person1_radio", "گزارش عملکرد دندانپزشکان", "امیر صادقی")]
         public void ReportCond_Frm_PrintsEachReportType(short reportType, string radio, string title, string person)
         {
             Ui.Run(() =>
@@ -87,6 +94,7 @@ namespace MixedPaymentPro.Tests
                     AllPersonTypes(f);
                     Months(f, 1);
                     if (radio != null) Get<RadioButton>(f, radio).Checked = true;
+                    if (radio == "Person1_radio") PickPerson(f, Dentist);
                 });
 
                 Assert.Empty(Ui.Dialogs);
@@ -99,7 +107,7 @@ namespace MixedPaymentPro.Tests
         }
 
         [Theory]
-        [InlineData(1, "گزارش پرداخت به تفکیک شهرستان", "سبزدشت")]
+        [InlineData(1, "گزارش پرداخت به تفکیک شهرستان", "کوهسار | 1 | 1 | 0 | 0 | 1 | 0 |")]      // the midwife of type 9 counted with the dental group
         [InlineData(2, "گزارش پرداخت به تفکیک مرکز", "مرکز سلامت روستایی سرچشمه")]
         [InlineData(3, "گزارش علی الحساب", "فروردین")]
         public void ReportCondCity_Frm_PrintsEachReportType(short reportType, string title, string line)
@@ -122,8 +130,10 @@ namespace MixedPaymentPro.Tests
             });
         }
 
-        [Fact]
-        public void ReportCondDef_Frm_PrintsTheDifferenceOfTwoVersions()
+        [Theory]
+        [InlineData("ورژن 18", "ورژن 19", "علی رضایی")]
+        [InlineData("ورژن 19", "ورژن 20", "| 49,226,256 | 4,422,626 | 0 | 0 | 0 | 44,803,630 |")]   // less tax: owes the difference after tax
+        public void ReportCondDef_Frm_PrintsTheDifferenceOfTwoVersions(string version1, string version2, string line)
         {
             Ui.Run(() =>
             {
@@ -131,8 +141,8 @@ namespace MixedPaymentPro.Tests
                 {
                     Get<TextBox>(f, "Year_txt").Text = "1397";
                     Pick(f, "City_Cmb", "سبزدشت");
-                    Pick(f, "Version1_cmb", "ورژن 18");
-                    Pick(f, "Version2_cmb", "ورژن 19");
+                    Pick(f, "Version1_cmb", version1);
+                    Pick(f, "Version2_cmb", version2);
                     Get<RadioButton>(f, "PersonType_chk").Checked = true;
                     Pick(f, "PersonType_cmb", "پزشک");
                     Months(f, 1);
@@ -140,7 +150,26 @@ namespace MixedPaymentPro.Tests
 
                 Assert.Empty(Ui.Dialogs);
                 Assert.StartsWith("گزارش اختلاف دو نسخه محاسبه", shown.Single());
-                Assert.Contains("علی رضایی", shown.Single());
+                Assert.Contains(line, shown.Single());
+            });
+        }
+
+        /// <summary>A cleared year, or persons without a month, is marked on the form: no query reads them, no preview opens.</summary>
+        [Fact]
+        public void ClearedYearOrNoMonth_IsMarkedBeforeAnyQuery()
+        {
+            Ui.Run(() =>
+            {
+                Assert.Empty(Print(new ReportCondCity_Frm(3), f => Get<TextBox>(f, "Year3_txt").Text = ""));
+                Assert.Empty(Print(new ReportCond_Frm(5), f => { Pick(f, "City_Cmb", "سبزدشت"); Get<TextBox>(f, "Year3_txt").Text = ""; }));
+                Assert.Empty(Print(new ReportCond_Frm(7), f =>
+                {
+                    Pick(f, "City_Cmb", "سبزدشت");
+                    Get<RadioButton>(f, "Person1_radio").Checked = true;
+                    PickPerson(f, Dentist);
+                    Months(f);
+                }));
+                Assert.Empty(Ui.Dialogs);
             });
         }
 
