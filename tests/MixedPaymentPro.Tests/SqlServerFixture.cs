@@ -13,7 +13,7 @@ namespace MixedPaymentPro.Tests
     /// <summary>
     /// Runs the SQL Server stand-in (stubs/SqlServer, built beforehand with
     /// <c>dotnet build stubs/SqlServer -c Release</c>) on a free loopback port with a fresh data folder; the databases
-    /// are created from 002_MixedPaymentPro/src/Database/*.sql on first login. Points DataTools.DataConnection at it.
+    /// are created from MixedPaymentPro/src/Database/*.sql on first login. Points DataTools.DataConnection at it.
     /// </summary>
     public sealed class SqlServerFixture : IDisposable
     {
@@ -32,7 +32,7 @@ namespace MixedPaymentPro.Tests
             string dll = Path.Combine(root, "stubs", "SqlServer", "bin", "Release", "net10.0", "SqlServer.dll");
             if (!File.Exists(dll))
                 throw new InvalidOperationException(dll + " is missing: build it with 'dotnet build stubs/SqlServer -c Release'");
-            string scripts = Path.Combine(root, "002_MixedPaymentPro", "src", "Database");
+            string scripts = Path.Combine(root, "MixedPaymentPro", "src", "Database");
             DataFolder = Path.Combine(Path.GetTempPath(), "mpp-sqlserver-" + Guid.NewGuid().ToString("N"));
 
             process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port 0 --data \"{DataFolder}\" --scripts \"{scripts}\"")
