@@ -361,10 +361,10 @@ namespace MixedPaymentPro
             MyDelLst_tbl.Transaction = Trans;
             MyDelLst_tbl.ExecuteNonQuery();
 
-            SqlCommand MyDelLstHistory_BB = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalLstHistory_tbl where PersonGHDental_Code='{0}'",
+            SqlCommand MyDelLstHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalLstHistory_tbl where PersonGHDental_Code='{0}'",
                          PersonGHDentalCode.ToString()));
-            MyDelLstHistory_BB.Transaction = Trans;
-            MyDelLstHistory_BB.ExecuteNonQuery();
+            MyDelLstHistory_tbl.Transaction = Trans;
+            MyDelLstHistory_tbl.ExecuteNonQuery();
 
             SqlCommand MyDelHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalHistory_tbl where PersonGHDental_Code='{0}'",
                         PersonGHDentalCode.ToString()));
@@ -383,25 +383,25 @@ namespace MixedPaymentPro
             MyVersionHistory_tbl.ExecuteNonQuery();
 
 
-            SqlCommand MybbVersionHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalVersionLst_tbl where Year_Year={0} and Month_Month={1} and Person_Code='{2}' and Markaz_Code='{3}' and Version_No={4}",
+            SqlCommand MyDelVersionLst_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalVersionLst_tbl where Year_Year={0} and Month_Month={1} and Person_Code='{2}' and Markaz_Code='{3}' and Version_No={4}",
                         Year, Month, PersonCode.ToString(), MarkazCode.ToString(), VersionNO));
-            MybbVersionHistory_tbl.Transaction = Trans;
-            MybbVersionHistory_tbl.ExecuteNonQuery();
+            MyDelVersionLst_tbl.Transaction = Trans;
+            MyDelVersionLst_tbl.ExecuteNonQuery();
 
-            SqlCommand MyDelCommandxxxVersionHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalVersionLstHistory_tbl where Year_Year={0} and Month_Month={1} and Person_Code='{2}' and Markaz_Code='{3}' and Version_No={4}",
+            SqlCommand MyDelVersionLstHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalVersionLstHistory_tbl where Year_Year={0} and Month_Month={1} and Person_Code='{2}' and Markaz_Code='{3}' and Version_No={4}",
                         Year, Month, PersonCode.ToString(), MarkazCode.ToString(), VersionNO));
-            MyDelCommandxxxVersionHistory_tbl.Transaction = Trans;
-            MyDelCommandxxxVersionHistory_tbl.ExecuteNonQuery();
+            MyDelVersionLstHistory_tbl.Transaction = Trans;
+            MyDelVersionLstHistory_tbl.ExecuteNonQuery();
 
             SqlCommand MyDelVersion_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDentalVersion_tbl where Year_Year={0} and Month_Month={1} and Person_Code='{2}' and Markaz_Code='{3}' and Version_No={4}",
                         Year, Month, PersonCode.ToString(), MarkazCode.ToString(), VersionNO));
             MyDelVersion_tbl.Transaction = Trans;
             MyDelVersion_tbl.ExecuteNonQuery();
 
-            SqlCommand MyDeletetxxVersionHistory_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDental_tbl where PersonGHDental_Code='{0}'",
+            SqlCommand MyDelPersonGHDental_tbl = DataAccess.CreatCammantText(string.Format("Delete From PersonGHDental_tbl where PersonGHDental_Code='{0}'",
                         PersonGHDentalCode.ToString()));
-            MyDeletetxxVersionHistory_tbl.Transaction = Trans;
-            MyDeletetxxVersionHistory_tbl.ExecuteNonQuery();
+            MyDelPersonGHDental_tbl.Transaction = Trans;
+            MyDelPersonGHDental_tbl.ExecuteNonQuery();
 
 
         }

@@ -48,11 +48,11 @@ namespace MixedPaymentPro.Const
                     decimal _BitotehMoean = decimal.Parse(Grid19.Rows[i].Cells["Const_BitotehMoean19"].Value.ToString());
 
                     object[] values = { _SahmMahromit, _WorkTo6Y, 0, _JamiatPrice, _Bitoteh1Dr, _Bitoteh2Dr, _Bitoteh3Dr, _BitotehDayAndNight, _Dahgardeshi, _MasafatAbi, _MasafatAsf, _DandanPezeshk, _BehdashtkarDahan, 0, _BitotehMoean, _Zarib, PersonTypeCode, 19 };
-                    SqlCommand AuMove = DataAccess.CreatCammantText(UpdateConstSql);
+                    SqlCommand UpdateCmd = DataAccess.CreatCammantText(UpdateConstSql);
                     for (int j = 0; j < values.Length; j++)
-                        AuMove.Parameters.AddWithValue("@p" + j, values[j]);
-                    AuMove.Transaction = Tran;
-                    AuMove.ExecuteNonQuery();
+                        UpdateCmd.Parameters.AddWithValue("@p" + j, values[j]);
+                    UpdateCmd.Transaction = Tran;
+                    UpdateCmd.ExecuteNonQuery();
 
                 }
                 Tran.Commit();
@@ -112,11 +112,11 @@ namespace MixedPaymentPro.Const
                     decimal _BitotehMoean = decimal.Parse(Grid20.Rows[i].Cells["Const_BitotehMoean20"].Value.ToString());
 
                     object[] values = { _SahmMahromit, _WorkTo6Y, 0, _JamiatPrice, _Bitoteh1Dr, _Bitoteh2Dr, _Bitoteh3Dr, _BitotehDayAndNight, _Dahgardeshi, _MasafatAbi, _MasafatAsf, _DandanPezeshk, _BehdashtkarDahan, 0, _BitotehMoean, _Zarib, PersonTypeCode, 20 };
-                    SqlCommand AuMove = DataAccess.CreatCammantText(UpdateConstSql);
+                    SqlCommand UpdateCmd = DataAccess.CreatCammantText(UpdateConstSql);
                     for (int j = 0; j < values.Length; j++)
-                        AuMove.Parameters.AddWithValue("@p" + j, values[j]);
-                    AuMove.Transaction = Tran;
-                    AuMove.ExecuteNonQuery();
+                        UpdateCmd.Parameters.AddWithValue("@p" + j, values[j]);
+                    UpdateCmd.Transaction = Tran;
+                    UpdateCmd.ExecuteNonQuery();
                 }
                 Tran.Commit();
                 IsNew = true;
@@ -175,11 +175,11 @@ namespace MixedPaymentPro.Const
                     decimal _BitotehMoean = decimal.Parse(Grid21.Rows[i].Cells["Const_BitotehMoean21"].Value.ToString());
 
                     object[] values = { _SahmMahromit, _WorkTo6Y, 0, _JamiatPrice, _Bitoteh1Dr, _Bitoteh2Dr, _Bitoteh3Dr, _BitotehDayAndNight, _Dahgardeshi, _MasafatAbi, _MasafatAsf, _DandanPezeshk, _BehdashtkarDahan, 0, _BitotehMoean, _Zarib, PersonTypeCode, 21 };
-                    SqlCommand AuMove = DataAccess.CreatCammantText(UpdateConstSql);
+                    SqlCommand UpdateCmd = DataAccess.CreatCammantText(UpdateConstSql);
                     for (int j = 0; j < values.Length; j++)
-                        AuMove.Parameters.AddWithValue("@p" + j, values[j]);
-                    AuMove.Transaction = Tran;
-                    AuMove.ExecuteNonQuery();
+                        UpdateCmd.Parameters.AddWithValue("@p" + j, values[j]);
+                    UpdateCmd.Transaction = Tran;
+                    UpdateCmd.ExecuteNonQuery();
                 }
                 Tran.Commit();
                 IsNew = true;
@@ -238,11 +238,11 @@ namespace MixedPaymentPro.Const
                     decimal _BitotehMoean = decimal.Parse(Grid22.Rows[i].Cells["Const_BitotehMoean22"].Value.ToString());
 
                     object[] values = { _SahmMahromit, _WorkTo6Y, 0, _JamiatPrice, _Bitoteh1Dr, _Bitoteh2Dr, _Bitoteh3Dr, _BitotehDayAndNight, _Dahgardeshi, _MasafatAbi, _MasafatAsf, _DandanPezeshk, _BehdashtkarDahan, 0, _BitotehMoean, _Zarib, PersonTypeCode, 22 };
-                    SqlCommand AuMove = DataAccess.CreatCammantText(UpdateConstSql);
+                    SqlCommand UpdateCmd = DataAccess.CreatCammantText(UpdateConstSql);
                     for (int j = 0; j < values.Length; j++)
-                        AuMove.Parameters.AddWithValue("@p" + j, values[j]);
-                    AuMove.Transaction = Tran;
-                    AuMove.ExecuteNonQuery();
+                        UpdateCmd.Parameters.AddWithValue("@p" + j, values[j]);
+                    UpdateCmd.Transaction = Tran;
+                    UpdateCmd.ExecuteNonQuery();
 
                 }
                 Tran.Commit();
@@ -300,11 +300,11 @@ namespace MixedPaymentPro.Const
                     decimal _BitotehMoean = decimal.Parse(Grid23.Rows[i].Cells["Const_BitotehMoean23"].Value.ToString());
 
                     object[] values = { _SahmMahromit, _WorkTo6Y, 0, _JamiatPrice, _Bitoteh1Dr, _Bitoteh2Dr, _Bitoteh3Dr, _BitotehDayAndNight, _Dahgardeshi, _MasafatAbi, _MasafatAsf, _DandanPezeshk, _BehdashtkarDahan, 0, _BitotehMoean, _Zarib, PersonTypeCode, 23 };
-                    SqlCommand AuMove = DataAccess.CreatCammantText(UpdateConstSql);
+                    SqlCommand UpdateCmd = DataAccess.CreatCammantText(UpdateConstSql);
                     for (int j = 0; j < values.Length; j++)
-                        AuMove.Parameters.AddWithValue("@p" + j, values[j]);
-                    AuMove.Transaction = Tran;
-                    AuMove.ExecuteNonQuery();
+                        UpdateCmd.Parameters.AddWithValue("@p" + j, values[j]);
+                    UpdateCmd.Transaction = Tran;
+                    UpdateCmd.ExecuteNonQuery();
                 }
                 Tran.Commit();
                 IsNew = true;

@@ -723,18 +723,18 @@ namespace MixedPaymentPro.List
 
         private void PL_SelectPerson(Guid PersonCode)
         {
-            bool ww = false;
+            bool Available = false;
             foreach (PersonClass r in ListPersonClass.ToArray())
             {
                 if (PersonCode == r.PersonCode)
                 {
-                    ww = true;
+                    Available = true;
                     Msg_OK _MsgOK = new Msg_OK("این شخص قبلا انتخاب شده است.", 2);
                     _MsgOK.ShowDialog();
                     break;
                 }
             }
-            if (ww == false)
+            if (Available == false)
             {
                 string PersonName = General.GetPersonName(PersonCode);
                 PersonClass NewItem = new PersonClass(PersonCode, PersonName);

@@ -50,61 +50,61 @@ namespace MixedPaymentPro.List
 
                 if (Person_radio.Checked)
                 {
-                    string aa = string.Empty;
+                    string PersonCodes = string.Empty;
                     foreach (var item in ListPersonClass.ToArray())
                     {
-                        if (aa == string.Empty)
+                        if (PersonCodes == string.Empty)
                         {
-                            aa = "'" + item.PersonCode.ToString() + "'";
+                            PersonCodes = "'" + item.PersonCode.ToString() + "'";
                         }
                         else
                         {
-                            aa = aa + ",'" + item.PersonCode.ToString() + "'";
+                            PersonCodes = PersonCodes + ",'" + item.PersonCode.ToString() + "'";
                         }
                     }
-                    if (aa != string.Empty)
+                    if (PersonCodes != string.Empty)
                     {
                         if (!isExcept_chk.Checked)
                         {
-                            SearchPersonCode = string.Format(" and P.Person_Code in ({0})", aa);
+                            SearchPersonCode = string.Format(" and P.Person_Code in ({0})", PersonCodes);
                         }
                         else
                         {
-                            SearchPersonCode = string.Format(" and P.Person_Code not in ({0})", aa);
+                            SearchPersonCode = string.Format(" and P.Person_Code not in ({0})", PersonCodes);
                         }
                     }
                 }
 
                 if (Persontype_radio.Checked)
                 {
-                    string aa = "0";
+                    string PersonTypeCodes = "0";
 
                     if (Dr_chk.Checked)
                     {
-                        aa = aa + ",1,10";
+                        PersonTypeCodes = PersonTypeCodes + ",1,10";
                     }
 
                     if (Parastar_chk.Checked)
                     {
-                        aa = aa + ",2,3,11";
+                        PersonTypeCodes = PersonTypeCodes + ",2,3,11";
                     }
 
                     if (ParaClinic_chk.Checked)
                     {
-                        aa = aa + ",7,8";
+                        PersonTypeCodes = PersonTypeCodes + ",7,8";
                     }
 
                     if (DandanPezesh_chk.Checked)
                     {
-                        aa = aa + ",4,5,9";
+                        PersonTypeCodes = PersonTypeCodes + ",4,5,9";
                     }
 
                     if (Sayer_chk.Checked)
                     {
-                        aa = aa + ",6";
+                        PersonTypeCodes = PersonTypeCodes + ",6";
                     }
 
-                    SearchPersonCode = SearchPersonCode + string.Format(" and P.PersonType_Code in ({0})", aa);
+                    SearchPersonCode = SearchPersonCode + string.Format(" and P.PersonType_Code in ({0})", PersonTypeCodes);
                 }
             }
             else

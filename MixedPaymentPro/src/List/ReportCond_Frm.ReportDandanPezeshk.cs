@@ -181,10 +181,10 @@ namespace MixedPaymentPro.List
                     {
                         V10KNahaiiPrice = decimal.Parse(dt.Rows[i]["PersonGHDental_KNahaiiPrice"].ToString());
 
-                        DataTable dt29 = General.GetTableRow(string.Format("Select KJ_Price From KJ_tbl where Version_No={0} and PersonType_Code={1}",
+                        DataTable dtKJPrice = General.GetTableRow(string.Format("Select KJ_Price From KJ_tbl where Version_No={0} and PersonType_Code={1}",
                             VersionNo, typecode));
-                        if (dt29.Rows.Count > 0)
-                            ValueUnit = decimal.Parse(dt29.Rows[0]["KJ_Price"].ToString());
+                        if (dtKJPrice.Rows.Count > 0)
+                            ValueUnit = decimal.Parse(dtKJPrice.Rows[0]["KJ_Price"].ToString());
 
                     }
 
