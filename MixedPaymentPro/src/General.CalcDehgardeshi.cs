@@ -13,7 +13,7 @@ namespace MixedPaymentPro
             SumFaselAbi = 0;
             SumFaselAsf = 0;
 
-            if (VersionNo == (float)16)
+            if (VersionNo == 16)
             {
                 DataTable Dt = GetTableRow(string.Format("select RO.RostaType_Code,Count(*) as Tedad,sum(Rosta_FaselAbi)as FaselAbi,sum(Rosta_FaselAsf)as FaselAsf " +
                    " from PersonGHPoshesh_tbl PGHP inner join Rosta_tbl RO ON (PGHP.Rosta_Code=Ro.Rosta_Code)" +
@@ -62,7 +62,7 @@ namespace MixedPaymentPro
                     }
                 }
             }
-            else if (VersionNo == (float)17 || VersionNo == (float)18 || Convert.ToDecimal(VersionNo) == Convert.ToDecimal(18.1) || Convert.ToDecimal(VersionNo) == Convert.ToDecimal(18.2) || VersionNo == (float)19)
+            else if (VersionNo == 17 || VersionNo == 18 || Convert.ToDecimal(VersionNo) == Convert.ToDecimal(18.1) || Convert.ToDecimal(VersionNo) == Convert.ToDecimal(18.2) || VersionNo == 19)
             {
                 DataTable Dt = GetTableRow(string.Format("select RO.RostaType_Code,Count(*) as Tedad,sum(Rosta_FaselAbi)as FaselAbi,sum(Rosta_FaselAsf)as FaselAsf,0 as Sign_ " +
                    " from PersonGHPoshesh_tbl PGHP inner join Rosta_tbl RO ON (PGHP.Rosta_Code=Ro.Rosta_Code and RostaType_Code>1) " +
