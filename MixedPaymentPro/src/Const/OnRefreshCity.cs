@@ -1,6 +1,0 @@
-using System;
-
-namespace MixedPaymentPro.Const
-{
-    public delegate void OnRefreshCity(Guid CityCode);
-}
