@@ -74,8 +74,7 @@ namespace MixedPaymentPro.Const
                     Condition = string.Format("select 1 as IsSelect,Rosta_Name,R.Rosta_Code from Rosta_tbl R inner join RostaRelation_tbl RR on (RR.Rosta_Code=R.Rosta_Code) where R.Rosta_Code in ({2}) and RR.Rosta_KhCode in (Select Rosta_Code From Rosta_tbl where Markaz_Code='{1}' and RostaType_Code=1) and RostaType_Code in ({0})  union select 0 as IsSelect,Rosta_Name,R.Rosta_Code from Rosta_tbl R inner join RostaRelation_tbl RR on (RR.Rosta_Code=R.Rosta_Code) where R.Rosta_Code not in ({2}) and RR.Rosta_KhCode in (Select Rosta_Code From Rosta_tbl where Markaz_Code='{1}' and RostaType_Code=1) and RostaType_Code in ({0})  order by Rosta_Name", SafeCodeList(RostaTypeCodes), MarkazCode.ToString(), SafeCodeList(RostaCodes));
 
 
-                DataTable dt = new DataTable();
-                dt = General.GetTableRow(Condition);
+                DataTable dt = General.GetTableRow(Condition);
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {

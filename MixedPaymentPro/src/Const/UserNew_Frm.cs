@@ -68,8 +68,7 @@ namespace MixedPaymentPro.Const
         {
             try
             {
-                DataTable Dt = new DataTable();
-                Dt = General.GetTableRow
+                DataTable Dt = General.GetTableRow
                     (string.Format(" select ISNULL(US.Access_Code,0) IsExist,A.Access_Code,Access_Name from Access_tbl A left join UserAccess_tbl US on (US.Access_Code=A.Access_Code and US.User_Code='{0}') order by Access_Order" ,UserCode.ToString() ));
                 for (int I = 0; I < Dt.Rows.Count; I++)
                 {
@@ -87,7 +86,6 @@ namespace MixedPaymentPro.Const
                 Access_Bind.DataSource = ListUserAccess;
                 Access_Bind.ResetBindings(false);
 
-                Dt = new DataTable();
                 Dt = General.GetTableRow
                     (string.Format("select 1 as IsExist,C.City_Code,City_Name from UserAccessCity_tbl UC inner join City_tbl C ON (UC.City_Code=C.City_Code and UC.User_Code='{0}') union select 0 as IsExist,C.City_Code,City_Name from City_tbl C where C.City_Code not in (Select City_Code From UserAccessCity_tbl where User_Code='{0}') order by City_Name ",UserCode.ToString() )  );
                 for (int I = 0; I < Dt.Rows.Count; I++)
@@ -124,8 +122,7 @@ namespace MixedPaymentPro.Const
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = General.GetTableRow
+                DataTable dt = General.GetTableRow
                  (string.Format(" select User_ID,User_Pass,User_Name from User_tbl where User_Code = '{0}'",
                 UserCode.ToString()));
                 if (dt.Rows.Count == 0)

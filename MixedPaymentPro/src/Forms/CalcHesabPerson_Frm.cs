@@ -19,21 +19,18 @@ namespace MixedPaymentPro.Forms
         {
             InitializeComponent();
             //---------------------------------------
-            DataTable dt = new DataTable();
-            dt = General.GetTableRow("Select CT.City_Code,City_Name From City_tbl CT inner join UserAccessCity_tbl UAC ON (CT.City_Code=UAC.City_Code) where UAC.User_Code='" + General.CurrentUserCode.ToString() + "'");
+            DataTable dt = General.GetTableRow("Select CT.City_Code,City_Name From City_tbl CT inner join UserAccessCity_tbl UAC ON (CT.City_Code=UAC.City_Code) where UAC.User_Code='" + General.CurrentUserCode.ToString() + "'");
             City_Cmb.DataSource = dt;
             City_Cmb.DisplayMember = "City_Name";
             City_Cmb.ValueMember = "City_Code";
             //----------------------------------------
             Year_txt.Text = General.GetCurrentYear().ToString();
             //----------------------------------------
-            dt = new DataTable();
             dt = General.GetTableRow(" select Version_No,Version_Info from Version_tbl where Version_No>=16 order by Version_No desc");
             Version_cmb.DataSource = dt;
             Version_cmb.DisplayMember = "Version_Info";
             Version_cmb.ValueMember = "Version_No";
             //---------------------------------------
-            dt = new DataTable();
             dt = General.GetTableRow(" select Month_Month,Month_Name from Month_tbl");
             Month_chkList.DataSource = dt;
             Month_chkList.DisplayMember = "Month_Name";

@@ -261,7 +261,6 @@ namespace MixedPaymentPro.Forms
             EstekhdamiType_cmb.DataSource = DT;
             EstekhdamiType_cmb.DisplayMember = "EstekhdamiType_Name";
             EstekhdamiType_cmb.ValueMember = "EstekhdamiType_Code";
-            DT = new DataTable();
             DT = General.GetTableRow(" select Version_No,Version_Info from Version_tbl where Version_No>15 order by Version_No desc");
           
             Version_cmb.DataSource = DT;

@@ -154,14 +154,12 @@ namespace MixedPaymentPro.List
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = General.GetTableRow(" select Month_Month,Month_Name from Month_tbl");
+                DataTable dt = General.GetTableRow(" select Month_Month,Month_Name from Month_tbl");
                 Month_chkList.DataSource = dt;
                 Month_chkList.DisplayMember = "Month_Name";
                 Month_chkList.ValueMember = "Month_Month";
 
 
-                dt = new DataTable();
                 dt = General.GetTableRow(string.Format(" select C.City_Code,City_Name from City_tbl C inner join UserAccessCity_tbl UAC on (UAC.City_Code=C.City_Code) where User_Code = '{0}'",
                     General.CurrentUserCode.ToString()));
                 City_Cmb.DataSource = dt;
@@ -170,13 +168,11 @@ namespace MixedPaymentPro.List
                 City_Cmb.SelectedValueChanged += City_Cmb_SelectedValueChanged;
 
 
-                dt = new DataTable();
                 dt = General.GetTableRow(string.Format("Select Version_No,Version_Info From Version_tbl"));
                 Version1_cmb.DataSource = dt;
                 Version1_cmb.DisplayMember = "Version_Info";
                 Version1_cmb.ValueMember = "Version_No";
 
-                dt = new DataTable();
                 dt = General.GetTableRow(string.Format("Select Version_No,Version_Info From Version_tbl"));
                 Version2_cmb.DataSource = dt;
                 Version2_cmb.DisplayMember = "Version_Info";

@@ -154,20 +154,17 @@ namespace MixedPaymentPro.List
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = General.GetTableRow(" select Month_Month,Month_Name from Month_tbl");
+                DataTable dt = General.GetTableRow(" select Month_Month,Month_Name from Month_tbl");
                 Month_cmb.DataSource = dt;
                 Month_cmb.DisplayMember = "Month_Name";
                 Month_cmb.ValueMember = "Month_Month";
                 Month_chkList.DataSource = dt;
                 Month_chkList.DisplayMember = "Month_Name";
                 Month_chkList.ValueMember = "Month_Month";
-                dt = new DataTable();
                 dt = General.GetTableRow(" select Version_No,Version_Info from Version_tbl order by Version_No desc");
                 Version_cmb.DataSource = dt;
                 Version_cmb.DisplayMember = "Version_Info";
                 Version_cmb.ValueMember = "Version_No";
-                dt = new DataTable();
                 dt = General.GetTableRow(String.Format(" select C.City_Code,City_Name from City_tbl C inner join UserAccessCity_tbl UAC on (UAC.City_Code=C.City_Code) where User_Code = '{0}'", General.CurrentUserCode.ToString()));
                 City_Cmb.DataSource = dt;
                 City_Cmb.DisplayMember = "City_Name";
