@@ -94,7 +94,6 @@ select '{0}',{1},{2},Person_Code,PGH.Markaz_Code,PersonGH_AmalkardDay,Estekhdami
                             }
                             else
                             {
-                                TedadRoozTatil = short.Parse(data.Rows[i]["PersonGH_TedadRoozTatil"].ToString());
                                 s = string.Format(@" insert into PersonGH_tbl(PersonGH_Code,Year_Year,Month_Month,Person_Code,Markaz_Code,PersonGH_AmalkardDay,EstekhdamiType_Code,PersonGH_isJonbaz, 
 PersonGH_isJaigozin,PersonGH_HoghoghFix,PersonGH_HoghoghFixIsPayed,PersonGH_Jameiat,PersonGH_HistoryInThisMarkaz, PersonGH_HistoryInThisCity,PersonGH_HistoryInThisUnivercity,PersonGH_HistoryInCountry,PersonGH_BitotehMovazaf, 
 PersonGH_AdamHozorBitoteh,PersonGH_TedadBazdidAzKhanehBehdasht,PersonGH_TedadBazdidAzAghmari,PersonGH_TedadBazdidAzSaiari, PersonGH_TedadGhaibat,PersonGH_MorkhasiStelagi,PersonGH_DarsadMasoleiat,PersonGH_DarsadAfzayeshVijeh,PersonGH_DarsadAfzayeshDaroYari, PersonGH_DarsadAfzayeshKhadamatParstari,
@@ -152,7 +151,6 @@ select '{0}',{1},{2},Person_Code,PGH.Markaz_Code,PersonGH_AmalkardDay,Estekhdami
                                 }
                                 else
                                 {
-                                    TedadRoozTatil = short.Parse(data.Rows[i]["PersonGH_TedadRoozTatil"].ToString());
                                     s = string.Format(@" insert into PersonGH_tbl(PersonGH_Code,Year_Year,Month_Month,Person_Code,Markaz_Code,PersonGH_AmalkardDay,EstekhdamiType_Code,PersonGH_isJonbaz, 
 PersonGH_isJaigozin,PersonGH_HoghoghFix,PersonGH_HoghoghFixIsPayed,PersonGH_Jameiat,PersonGH_HistoryInThisMarkaz, PersonGH_HistoryInThisCity,PersonGH_HistoryInThisUnivercity,PersonGH_HistoryInCountry,PersonGH_BitotehMovazaf, 
 PersonGH_AdamHozorBitoteh,PersonGH_TedadBazdidAzKhanehBehdasht,PersonGH_TedadBazdidAzAghmari,PersonGH_TedadBazdidAzSaiari, PersonGH_TedadGhaibat,PersonGH_MorkhasiStelagi,PersonGH_DarsadMasoleiat,PersonGH_DarsadAfzayeshVijeh,PersonGH_DarsadAfzayeshDaroYari, PersonGH_DarsadAfzayeshKhadamatParstari,

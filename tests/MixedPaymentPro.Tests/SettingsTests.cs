@@ -307,8 +307,8 @@ namespace MixedPaymentPro.Tests
                     Assert.Equal("9", Count("PersonGH_tbl", 10, 19));
                     Assert.Equal("28", Value("select count(*) from PersonGHPoshesh_tbl X inner join PersonGH_tbl P on P.PersonGH_Code=X.PersonGH_Code where Month_Month=10"));
                     Assert.Equal("6", Value("select count(*) from PersonGHBitoteh_tbl X inner join PersonGH_tbl P on P.PersonGH_Code=X.PersonGH_Code where Month_Month=10"));
-                    // each record keeps its holidays and its days of presence: 20 days with 6 holidays, 10 with 3, 30 with 2 days' leave and 9
-                    Assert.Equal(new[] { "10 3 7", "20 6 14", "30 9 19" },
+                    // each record takes the 4 holidays of 1397/10, less from its days of presence (the 30 days with 2 days' leave)
+                    Assert.Equal(new[] { "10 4 6", "20 4 16", "30 4 24" },
                         Rows("select PersonGH_AmalkardDay, PersonGH_TedadRoozTatil, PersonGH_TedadRoozHozor from PersonGH_tbl where Month_Month=10 and Person_Code in ('F1000000-0000-0000-0000-000000000001','F1000000-0000-0000-0000-000000000003') order by PersonGH_AmalkardDay")
                             .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))));
                     Assert.Equal("2", Count("PersonGHDental_tbl", 10, 19));
