@@ -41,6 +41,10 @@ namespace MixedPaymentPro.Tests
             {
                 CalcHesabPerson_Frm frm = Farvardin(Version);
                 Ui.Get<CheckBox>(frm, "Dr_chk").Checked = true;
+                Ui.Get<TextBox>(frm, "Year_txt").Text = "l397";
+                Ui.Call(frm, "button1_Click");   // a mistyped year: nothing is calculated
+                Assert.Empty(Ui.Dialogs);
+                Ui.Get<TextBox>(frm, "Year_txt").Text = "1397";
 
                 Ui.Call(frm, "button1_Click");
 

@@ -53,6 +53,10 @@ namespace MixedPaymentPro.Tests
                 Select(Field<ComboBox>(frm, "Markaz_Cmb"), Markaz2);
                 Select(Field<ComboBox>(frm, "Version_cmb"), 19);
                 Call(frm, "PL_SelectPerson", new Guid("F1000000-0000-0000-0000-000000000001"));
+                Field<TextBox>(frm, "Year_txt").Text = "l397";
+                Call(frm, "button1_Click");   // a mistyped year: nothing is loaded
+                Assert.Empty(Field<TextBox>(frm, "AmalkardDay_txt").Text);
+                Field<TextBox>(frm, "Year_txt").Text = "1397";
                 Call(frm, "button1_Click");   // Continue_btn
                 Assert.Equal("10", Field<TextBox>(frm, "AmalkardDay_txt").Text);
                 Assert.Equal("روستای تپه", Field<TextBox>(frm, "SaiariNames_txt").Text);

@@ -154,12 +154,13 @@ namespace MixedPaymentPro.Tests
             });
         }
 
-        /// <summary>A cleared year, or persons without a month, is marked on the form: no query reads them, no preview opens.</summary>
+        /// <summary>A cleared or mistyped year, or persons without a month, is marked on the form: no query reads them, no preview opens.</summary>
         [Fact]
-        public void ClearedYearOrNoMonth_IsMarkedBeforeAnyQuery()
+        public void ClearedOrMistypedYearOrNoMonth_IsMarkedBeforeAnyQuery()
         {
             Ui.Run(() =>
             {
+                Assert.Empty(Print(new ReportCondCity_Frm(1), f => Get<TextBox>(f, "Year_txt").Text = "14o5"));
                 Assert.Empty(Print(new ReportCondCity_Frm(3), f => Get<TextBox>(f, "Year3_txt").Text = ""));
                 Assert.Empty(Print(new ReportCond_Frm(5), f => { Pick(f, "City_Cmb", "سبزدشت"); Get<TextBox>(f, "Year3_txt").Text = ""; }));
                 Assert.Empty(Print(new ReportCond_Frm(7), f =>

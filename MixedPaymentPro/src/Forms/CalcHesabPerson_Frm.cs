@@ -40,6 +40,8 @@ namespace MixedPaymentPro.Forms
         {
             if(City_Cmb.SelectedItem==null)
                 return;
+            if (!int.TryParse(Year_txt.Text, out _))
+                return;
             int Year = int.Parse(Year_txt.Text);
             Guid CityCode = Guid.Parse(City_Cmb.SelectedValue.ToString());
             float Version = float.Parse(Version_cmb.SelectedValue.ToString());

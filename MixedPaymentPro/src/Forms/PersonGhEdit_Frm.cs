@@ -341,6 +341,8 @@ namespace MixedPaymentPro.Forms
                 return;
             if (Version_cmb.SelectedItem == null)
                 return;
+            if (!int.TryParse(Year_txt.Text, out _))
+                return;
             Year = int.Parse(Year_txt.Text);
             MonthCode = short.Parse(Month_cmb.SelectedValue.ToString());
             MarkazCode =Guid.Parse(Markaz_Cmb.SelectedValue.ToString());

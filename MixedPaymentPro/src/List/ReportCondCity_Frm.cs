@@ -141,7 +141,7 @@ namespace MixedPaymentPro.List
         {
             bool valid = true;
             if (Month_pnl.Visible) {
-                if (Year_txt.Text == string.Empty) {
+                if (!int.TryParse(Year_txt.Text, out _)) {
                     errorProvider1.SetError(Year_txt, "خطا در ورود اطلاعات");
                     valid = false;
                     Year_txt.Focus();
@@ -153,7 +153,7 @@ namespace MixedPaymentPro.List
                 }
             }
             if (month2_pnl.Visible) {
-                if (Year3_txt.Text == string.Empty) {
+                if (!int.TryParse(Year3_txt.Text, out _)) {
                     errorProvider1.SetError(Year3_txt, "خطا در ورود اطلاعات");
                     valid = false;
                     Year3_txt.Focus();

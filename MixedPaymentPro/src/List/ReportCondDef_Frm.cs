@@ -201,7 +201,7 @@ namespace MixedPaymentPro.List
         {
             bool tf = true;
 
-            if (Month_pnl.Visible && Year_txt.Text == string.Empty)
+            if (Month_pnl.Visible && !int.TryParse(Year_txt.Text, out _))
             {
                 errorProvider1.SetError(Year_txt, "خطا در ورود اطلاعات");
                 tf = false;

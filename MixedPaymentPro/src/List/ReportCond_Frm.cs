@@ -205,7 +205,7 @@ namespace MixedPaymentPro.List
             bool blnIs = true;
             if (Month_pnl.Visible)
             {
-                if (Year_txt.Text == string.Empty)
+                if (!int.TryParse(Year_txt.Text, out _))
                 {
                     errorProvider1.SetError(Year_txt, "خطا در ورود اطلاعات");
                     blnIs = false;
@@ -221,7 +221,7 @@ namespace MixedPaymentPro.List
             }
             if (Secion_pnl.Visible)
             {
-                if (Year2_txt.Text == string.Empty)
+                if (!int.TryParse(Year2_txt.Text, out _))
                 {
                     errorProvider1.SetError(Year2_txt, "خطا در ورود اطلاعات");
                     blnIs = false;
@@ -236,7 +236,7 @@ namespace MixedPaymentPro.List
             }
             if (month2_pnl.Visible)
             {
-                if (Year3_txt.Text == string.Empty)
+                if (!int.TryParse(Year3_txt.Text, out _))
                 {
                     errorProvider1.SetError(Year3_txt, "خطا در ورود اطلاعات");
                     blnIs = false;
